@@ -1,0 +1,13 @@
+namespace OBVARIX.Web.Aeroporto
+{
+    public partial class Aeroportos
+    {
+        protected global::System.Web.UI.WebControls.ContentPlaceHolder cphHead;
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected global::System.Web.UI.WebControls.Image imgLogoEmpresa;
+        protected global::System.Web.UI.WebControls.ContentPlaceHolder cphTituloPagina;
+        protected global::System.Web.UI.WebControls.Image imgObvarix;
+        protected global::System.Web.UI.WebControls.Menu mnuAeroportos;
+        protected global::System.Web.UI.WebControls.ContentPlaceHolder cphConteudoPagina;
+    }
+}
