@@ -1,0 +1,2 @@
+using Xunit;
+public class X { [Fact] public void A() { Assert.True(true); } }

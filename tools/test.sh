@@ -1,0 +1,22 @@
+#!/usr/bin/env bash
+# Instala o que falta, compila a solucao e roda todos os testes (xunit sob Mono).
+# Termina com a linha "N passed, N failed" e sai com erro se algo falhar.
+set -u
+cd "$(dirname "$0")/.."
+export MONO_IOMAP=all
+bash tools/install.sh || { echo "0 passed, 1 failed"; exit 1; }
+if ! dotnet build OBVARIX.slnx -nologo -v q; then
+  echo "0 passed, 1 failed"; exit 1
+fi
+runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+xml=$(mktemp)
+mono "$runner" tests/bin/Debug/net48/OBVARIX.Tests.dll -xml "$xml" -noshadow
+total=$(grep -o 'total="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
+failed=$(grep -o 'failed="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
+errors=$(grep -o 'errors="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
+skipped=$(grep -o 'skipped="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
+failed=$(( ${failed:-0} + ${errors:-0} ))
+passed=$(( ${total:-0} - failed - ${skipped:-0} ))
+rm -f "$xml"
+echo "$passed passed, $failed failed"
+[ "$failed" -eq 0 ] && [ "$passed" -gt 0 ]
