@@ -1,2 +1,0 @@
-using Xunit;
-public class X { [Fact] public void A() { Assert.True(true); } }
