@@ -11,11 +11,17 @@ namespace OBVARIX.BL
     {
         private CombinadaDAL objCombinadaDAL;
         private DiarioTrechoDAL objDiarioTrechoDAL;
+        private MovimentoTransitoDAL objMovimentoTransitoDAL;
+        private AeroportoDAL objAeroportoDAL;
+        private DiarioVooDAL objDiarioVooDAL;
 
         public CombinadaBL()
         {
             objCombinadaDAL = new CombinadaDAL();
             objDiarioTrechoDAL = new DiarioTrechoDAL();
+            objMovimentoTransitoDAL = new MovimentoTransitoDAL();
+            objAeroportoDAL = new AeroportoDAL();
+            objDiarioVooDAL = new DiarioVooDAL();
         }
 
         public IQueryable SelectEtapasCombinadas(int seqVooDia, int seqTrecho)
@@ -35,7 +41,7 @@ namespace OBVARIX.BL
 
         public int SelectQtdSecaoPax(int seqVooDia, int seqTrecho)
         {
-            return objCombinadaDAL.SelectQtdSecaoPax(seqVooDia, seqTrecho);
+            return objMovimentoTransitoDAL.SelectQtdSecaoPax(seqVooDia, seqTrecho);
         }
 
         public sig_aeroporto SelectAeroportoDestino(int seqVooDia, int seqTrecho, int seqCombinada)
@@ -45,12 +51,12 @@ namespace OBVARIX.BL
 
         public sig_aeroporto SelectAeroporto(int seqAeroporto)
         {
-            return objCombinadaDAL.SelectAeroporto(seqAeroporto);
+            return objAeroportoDAL.SelectAeroporto(seqAeroporto);
         }
 
         public sig_diariovoo SelectDiarioVoo(int seqVooDia)
         {
-            return objCombinadaDAL.SelectDiarioVoo(seqVooDia);
+            return objDiarioVooDAL.SelectDiarioVoo(seqVooDia);
         }
 
         public sig_aeronave SelectAeronave(int seqVooDia, int seqTrecho)
@@ -138,6 +144,9 @@ namespace OBVARIX.BL
         {
             objCombinadaDAL.Dispose();
             objDiarioTrechoDAL.Dispose();
+            objMovimentoTransitoDAL.Dispose();
+            objAeroportoDAL.Dispose();
+            objDiarioVooDAL.Dispose();
         }
     }
 }

@@ -13,6 +13,7 @@ namespace OBVARIX.BL
         private DiarioTrechoDAL objDiarioTrechoDAL;
         private AeronaveDAL objAeronaveDAL;
         private FusoValorDAL objFusoValorDAL;
+        private MovimentoTransitoDAL objMovimentoTransitoDAL;
 
         public DadosAeropDecolSecBL()
         {
@@ -22,6 +23,7 @@ namespace OBVARIX.BL
             objDiarioTrechoDAL = new DiarioTrechoDAL();
             objAeronaveDAL = new AeronaveDAL();
             objFusoValorDAL = new FusoValorDAL();
+            objMovimentoTransitoDAL = new MovimentoTransitoDAL();
         }
 
         public List<sig_diariotrechodispatchsecao> SelectDadosSecoes(int seqVooDia, int seqTrecho)
@@ -55,7 +57,7 @@ namespace OBVARIX.BL
 
         public int SelectQtdSecaoPax(int seqVooDia, int seqTrecho)
         {
-            return objAeronaveDAL.SelectQtdSecaoPax(seqVooDia, seqTrecho);
+            return objMovimentoTransitoDAL.SelectQtdSecaoPax(seqVooDia, seqTrecho);
         }
 
         public sig_fusovalor SelectFusoValorBySeqVooDia(int seqVooDia)
@@ -88,6 +90,7 @@ namespace OBVARIX.BL
             objDiarioTrechoDAL.Dispose();
             objAeronaveDAL.Dispose();
             objFusoValorDAL.Dispose();
+            objMovimentoTransitoDAL.Dispose();
         }
     }
 }

@@ -5,7 +5,6 @@ using OBVARIX.DataLinqLayer;
 using OBVARIX.DTO;
 using System.Data.Linq;
 using System.Data.OleDb;
-using OBVARIX.Common.LogManager;
 
 namespace OBVARIX.DAL
 {
@@ -16,7 +15,7 @@ namespace OBVARIX.DAL
         /// records that are on board during that leg. It runs one query and, only when records
         /// match, one update.
         /// </summary>
-        private void AtualizarSigDiarioTrecho(sig_diariotrechocomb combinada)
+        internal void AtualizarSigDiarioTrecho(sig_diariotrechocomb combinada)
         {
             int seqVooDia = Convert.ToInt32(combinada.seqvoodia);
             int seqTrecho = Convert.ToInt32(combinada.seqtrecho);

@@ -234,6 +234,44 @@ namespace OBVARIX.DAL
             return listaMensagens;
         }
 
+        /// <summary>
+        /// Verifica, seção a seção, se os passageiros (adultos, crianças e pad, como na verificação
+        /// do total) excedem a capacidade da seção da aeronave (sig_secaoarm).
+        /// </summary>
+        private List<string> VerificarCapacidadeAeronavePorSecao(sig_diariotrechodispatchporao trechoDispatchPorao)
+        {
+            int vSeqVooDia = Convert.ToInt32(trechoDispatchPorao.seqvoodia);
+            int vSeqTrecho = Convert.ToInt32(trechoDispatchPorao.seqtrecho);
+
+            string vPrefixo = (from DT in dcObvarix.sig_diariotrechos
+                               where DT.seqvoodia == vSeqVooDia && DT.seqtrecho == vSeqTrecho
+                               select DT.sig_aeronave.prefixo).Single();
+
+            var vSecoes = (from DTDS in dcObvarix.sig_diariotrechodispatchsecaos
+                           join SA in dcObvarix.sig_secaoarms on DTDS.secao equals SA.secao
+                           where DTDS.seqvoodia == vSeqVooDia && DTDS.seqtrecho == vSeqTrecho && SA.prefixo == vPrefixo
+                           orderby DTDS.secao
+                           select new
+                           {
+                               DTDS.secao,
+                               somaPax = DTDS.paxadt + DTDS.paxchd + DTDS.paxpad,
+                               SA.capac_pax
+                           }).ToList();
+
+            List<string> listaMensagens = new List<string>();
+
+            foreach (var vSecao in vSecoes)
+            {
+                if (vSecao.somaPax > vSecao.capac_pax)
+                {
+                    listaMensagens.Add("[Setor " + Convert.ToChar(64 + Convert.ToInt32(vSecao.secao)) + "] A capacidade de passageiros da seção foi excedida. Capacidade Máxima: " +
+                                        vSecao.capac_pax.ToString());
+                }
+            }
+
+            return listaMensagens;
+        }
+
         public void Dispose()
         {
             dcObvarix.Dispose();

@@ -9,7 +9,6 @@ using System.Dynamic;
 using OBVARIX.Common;
 using System.Data.Linq.Mapping;
 using System.Linq.Expressions;
-using OBVARIX.Common.Exceptions;
 namespace OBVARIX.DAL
 {
     public partial class ImportarDadosVooDAL : IDisposable

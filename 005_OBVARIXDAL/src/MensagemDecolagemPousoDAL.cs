@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using OBVARIX.DataLinqLayer;
-using OBVARIX.DataLinqLayer.DAO;
 using System.Data.Linq.Mapping;
 using System.Data.SqlClient;
 
@@ -178,6 +177,132 @@ namespace OBVARIX.DAL
             sbConteudoEmail.Append(Environment.NewLine);
 
             return sbConteudoEmail.ToString();
+        }
+
+        /// <summary>
+        /// Envia o e-mail da MVT dep.
+        /// </summary>
+        /// <param name="listaErros">Se existir erro, a mensagem irá aqui.</param>
+        public void EnviarEmailMensagemDecolagem(List<string> listaErros, int seqVooDia, int seqTrecho)
+        {
+            ConteudoEmailDecolagem objConteudoEmailDecolagem = new ConteudoEmailDecolagem();
+
+            try
+            {
+                FusoValorDAL dalFuso = new FusoValorDAL();
+                sig_fusovalor objFuso = dalFuso.SelectFusoValorBySeqVooDia(Convert.ToInt32(seqVooDia));
+                double doubleFuso = 0;
+                // Como na MVT arr, sem fuso (ou fuso 0) os horários vão como gravados.
+                if ((objFuso != null) && (objFuso.fuso != 0))
+                {
+                    doubleFuso = Convert.ToDouble(objFuso.fuso);
+                }
+                dalFuso.Dispose();
+
+                List<sig_diariotrecho> lDiarioTrecho = (from SDT in dcObvarix.sig_diariotrechos
+                                                        where ((SDT.seqvoodia == seqVooDia) && (SDT.seqtrecho == seqTrecho))
+                                                        select SDT).ToList<sig_diariotrecho>();
+
+                if (lDiarioTrecho.Count == 0)
+                {
+                    throw new ApplicationException("Nenhum registro encontrado.");
+                }
+
+                var parametros = (from Param in dcObvarix.sig_parametros
+                                  select new
+                                  {
+                                      Param.smtpserver,
+                                      Param.smtpserverlogin,
+                                      Param.smtpserversenha,
+                                      Param.smtpport,
+                                      Param.smtpsecure,
+                                      Param.mvtemailfrom,
+                                      Param.mvtemailto,
+                                      Param.siglaredempresa
+                                  }).First();
+
+                sig_diariotrecho trecho = lDiarioTrecho[0];
+
+                AssuntoEmailDecolagem objAssuntoEmailDecolagem;
+                objAssuntoEmailDecolagem.TipoMensagem = "MSG_MVT";
+                objAssuntoEmailDecolagem.PrefixoAeronave = trecho.sig_aeronave.prefixo;
+                objAssuntoEmailDecolagem.Data = trecho.sig_diariovoo.dtoper.ToString("ddMMyyyy");
+                objAssuntoEmailDecolagem.Origem = trecho.sig_aeroportoOrigem.codiata;
+                objAssuntoEmailDecolagem.Destino = trecho.sig_aeroportoDestino.codiata;
+                objAssuntoEmailDecolagem.Frota = trecho.sig_frota.codfrota;
+
+                string strAssuntoEmail = GerarAssuntoEmailMensagemDecolagem(objAssuntoEmailDecolagem);
+
+                decimal idJustifIata;
+
+                objConteudoEmailDecolagem.Parametro.ObvarixRedEmpresa = parametros.siglaredempresa;
+                objConteudoEmailDecolagem.Trecho.NumeroVoo = trecho.sig_diariovoo.nrvoo;
+                objConteudoEmailDecolagem.Trecho.DataOper = trecho.sig_diariovoo.dtoper;
+                objConteudoEmailDecolagem.Trecho.Prefixo = trecho.sig_aeronave.prefixo;
+                objConteudoEmailDecolagem.Trecho.Origem = trecho.sig_aeroportoOrigem.codiata;
+                objConteudoEmailDecolagem.Trecho.Destino = trecho.sig_aeroportoDestino.codiata;
+                // Os horários gravados menos o fuso, como na MVT arr; nulos ficam nulos.
+                objConteudoEmailDecolagem.Trecho.PartidaMotor = trecho.partidamotor.HasValue ? trecho.partidamotor.Value.AddHours(-doubleFuso) : trecho.partidamotor;
+                objConteudoEmailDecolagem.Trecho.Decolagem = trecho.decolagem.HasValue ? trecho.decolagem.Value.AddHours(-doubleFuso) : trecho.decolagem;
+                objConteudoEmailDecolagem.Trecho.ChegadaEst = trecho.chegadaest.HasValue ? trecho.chegadaest.Value.AddHours(-doubleFuso) : trecho.chegadaest;
+                objConteudoEmailDecolagem.Trecho.IdJustifIata = decimal.TryParse(trecho.idjustificativa, out idJustifIata) ? idJustifIata : (decimal?)null;
+                objConteudoEmailDecolagem.Trecho.AtzDecInt = trecho.atzdecint;
+                objConteudoEmailDecolagem.Trecho.PaxEconomica = trecho.paxeconomica;
+                objConteudoEmailDecolagem.Trecho.PaxDhc = trecho.paxdhc;
+                objConteudoEmailDecolagem.Trecho.PaxGratis = trecho.paxgratis;
+                objConteudoEmailDecolagem.Trecho.BagLivre = trecho.baglivre;
+                objConteudoEmailDecolagem.Trecho.BagExcesso = trecho.bagexcesso;
+                objConteudoEmailDecolagem.Trecho.CargaPaga = trecho.cargapaga;
+                objConteudoEmailDecolagem.Trecho.CargaGratis = trecho.cargagratis;
+                objConteudoEmailDecolagem.Trecho.Combustivel = trecho.combpartidamotor;
+                objConteudoEmailDecolagem.Trecho.IdJustifInternaTraf = trecho.idjustifinternatraf;
+                objConteudoEmailDecolagem.Trecho.ObservacaoTraf = trecho.observacaotraf;
+
+                objConteudoEmailDecolagem.ListaCombinadas = (from SDTC in dcObvarix.sig_diariotrechocombs
+                                                             where SDTC.seqvoodia == seqVooDia && SDTC.seqtrecho == seqTrecho
+                                                             orderby SDTC.seqcombinada
+                                                             select new CombinadasDecolagem
+                                                             {
+                                                                 SeqCombinada = SDTC.seqcombinada,
+                                                                 SeqAeropDest = SDTC.seqaeropdest,
+                                                                 DestinoComb = SDTC.sig_aeroportoDestino.codiata,
+                                                                 PaxEconomica = SDTC.paxeconomica,
+                                                                 PaxGratis = SDTC.paxgratis,
+                                                                 PaxChd = SDTC.paxchd,
+                                                                 PaxInf = SDTC.paxinf,
+                                                                 PaxDhc = SDTC.paxdhc,
+                                                                 BagLivre = SDTC.baglivre,
+                                                                 BagExcesso = SDTC.bagexcesso,
+                                                                 CargaPaga = SDTC.cargapaga,
+                                                                 CargaGratis = SDTC.cargagratis
+                                                             }).ToList();
+
+                string strConteudoEmail = GerarConteudoEmailMensagemDecolagem(objConteudoEmailDecolagem);
+
+                OBVARIX.Common.Email objObvarix;
+
+                // Mesma escolha do construtor que na MVT arr.
+                if (parametros.smtpsecure.HasValue && parametros.smtpport.HasValue && parametros.smtpsecure.Value.ToString().ToUpper().Equals("S"))
+                {
+                    objObvarix = new OBVARIX.Common.Email(parametros.smtpserver,
+                                                    parametros.smtpserverlogin,
+                                                    parametros.smtpserversenha,
+                                                    Convert.ToInt32(parametros.smtpport.Value),
+                                                    true);
+                }
+                else
+                {
+                    objObvarix = new OBVARIX.Common.Email(parametros.smtpserver,
+                                                    parametros.smtpserverlogin,
+                                                    parametros.smtpserversenha);
+                }
+
+                objObvarix.EnviarEmailMensagemDecolagem(parametros.mvtemailto, parametros.mvtemailfrom, strAssuntoEmail, strConteudoEmail);
+            }
+            catch (Exception ex)
+            {
+                listaErros.Add(ex.Message);
+            }
         }
 
         /// <summary>

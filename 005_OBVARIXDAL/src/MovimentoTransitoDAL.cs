@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using OBVARIX.DTO;
 using OBVARIX.DataLinqLayer;
-using OBVARIX.Messages;
 using System.Data.Linq.SqlClient;
 using System.Data;
 using OBVARIX.Common;
@@ -36,6 +35,143 @@ namespace OBVARIX.DAL
                 return 1;
             else
                 return Convert.ToInt32(qtdSec);
+        }
+
+        /// <summary>
+        /// Uma linha por etapa combinada que embarca neste trecho, na ordem do trecho em que chega ao
+        /// destino. Local são os números da própria combinada; trânsito são os das combinadas de
+        /// trechos anteriores do voo com o mesmo destino (ainda a bordo), incluídas as suas cnx.-out.
+        /// </summary>
+        public List<MovimentoTransitoDTO> SelectEtapasCombinadas(Int32 seqVooDia, Int32 seqTrecho)
+        {
+            List<sig_diariotrechocomb> combinadas = dcObvarix.sig_diariotrechocombs.Where(DTC => DTC.seqvoodia == seqVooDia && DTC.seqtrecho <= seqTrecho).ToList();
+            List<sig_diariotrecho> trechos = dcObvarix.sig_diariotrechos.Where(DT => DT.seqvoodia == seqVooDia).ToList();
+
+            List<MovimentoTransitoDTO> retorno = new List<MovimentoTransitoDTO>();
+
+            foreach (sig_diariotrechocomb comb in combinadas.Where(DTC => DTC.seqtrecho == seqTrecho))
+            {
+                List<sig_diariotrechocomb> transito = combinadas.Where(DTC => DTC.seqtrecho < seqTrecho && DTC.seqaeropdest == comb.seqaeropdest).ToList();
+
+                retorno.Add(new MovimentoTransitoDTO
+                {
+                    SeqVooDia = comb.seqvoodia,
+                    SeqTrecho = comb.seqtrecho,
+                    SeqCombinada = comb.seqcombinada,
+                    Destino = comb.sig_aeroportoDestino.codiata,
+                    // Trecho em que a combinada chega ao destino.
+                    Ordem = trechos.Where(DT => DT.seqaeropdest == comb.seqaeropdest && DT.seqtrecho >= comb.seqtrecho)
+                                   .Select(DT => DT.seqtrecho).DefaultIfEmpty(comb.seqtrecho).Min(),
+
+                    PaxAdtTran = transito.Sum(DTC => DTC.paxeconomica - (DTC.paxchd ?? 0) + (DTC.paxeconomicatran ?? 0) - (DTC.paxchdtran ?? 0)),
+                    PaxChdTran = transito.Sum(DTC => (DTC.paxchd ?? 0) + (DTC.paxchdtran ?? 0)),
+                    PaxInfTran = transito.Sum(DTC => (DTC.paxinf ?? 0) + (DTC.paxinftran ?? 0)),
+                    PaxDhcTran = transito.Sum(DTC => DTC.paxdhc ?? 0),
+                    PaxPadTran = transito.Sum(DTC => DTC.paxgratis + DTC.paxgratistran),
+                    PaxCsTran = transito.Sum(DTC => DTC.paxcs ?? 0),
+                    VolumeBagagemTran = transito.Sum(DTC => (DTC.baglivrevol ?? 0) + (DTC.bagexcessovol ?? 0) + (DTC.baglivretranvol ?? 0) + (DTC.bagexcessotranvol ?? 0)),
+                    PesoBagagemTran = transito.Sum(DTC => DTC.baglivre + DTC.bagexcesso + DTC.baglivretran + DTC.bagexcessotran),
+                    VolumeCargaPagaTran = transito.Sum(DTC => (DTC.cargapagavol ?? 0) + (DTC.cargapagatranvol ?? 0)),
+                    PesoCargaPagaTran = transito.Sum(DTC => DTC.cargapaga + DTC.cargapagatran),
+                    VolumeCargaGratisTran = transito.Sum(DTC => (DTC.cargagratisvol ?? 0) + (DTC.cargagratistranvol ?? 0)),
+                    PesoCargaGratisTran = transito.Sum(DTC => DTC.cargagratis + DTC.cargagratistran),
+
+                    PaxAdtLocal = comb.paxeconomica - (comb.paxchd ?? 0),
+                    PaxChdLocal = comb.paxchd ?? 0,
+                    PaxInfLocal = comb.paxinf ?? 0,
+                    PaxDhcLocal = comb.paxdhc ?? 0,
+                    PaxPadLocal = comb.paxgratis,
+                    PaxCsLocal = comb.paxcs ?? 0,
+                    VolumeBagagemLocal = (comb.baglivrevol ?? 0) + (comb.bagexcessovol ?? 0),
+                    PesoBagagemLocal = comb.baglivre + comb.bagexcesso,
+                    VolumeCargaPagaLocal = comb.cargapagavol ?? 0,
+                    PesoCargaPagaLocal = comb.cargapaga,
+                    VolumeCargaGratisLocal = comb.cargagratisvol ?? 0,
+                    PesoCargaGratisLocal = comb.cargagratis
+                });
+            }
+
+            return retorno.OrderBy(M => M.Ordem).ThenBy(M => M.SeqCombinada).ToList();
+        }
+
+        /// <summary>
+        /// As etapas e trânsitos de SelectEtapasCombinadasTran, com os passageiros de cada etapa e de
+        /// cada trânsito por seção (setor A, B, ...).
+        /// </summary>
+        public MovimentoTransitoSetoresDsDTO SelectEtapasCombinadasSetores(Int32 seqVooDia, Int32 seqTrecho)
+        {
+            MovimentoTransitoDsDTO etapas = SelectEtapasCombinadasTran(seqVooDia, seqTrecho);
+            MovimentoTransitoSetoresDsDTO retorno = new MovimentoTransitoSetoresDsDTO();
+
+            foreach (DataRow row in etapas.dtEtapasCombinadas.Rows)
+                retorno.dtEtapasCombinadas.ImportRow(row);
+            foreach (DataRow row in etapas.dtEtapasCombinadasTran.Rows)
+                retorno.dtEtapasCombinadasTran.ImportRow(row);
+
+            List<sig_diariotrechocombsecao> secoes = (from DTCS in dcObvarix.sig_diariotrechocombsecaos
+                                                      where DTCS.seqvoodia == seqVooDia && DTCS.seqtrecho <= seqTrecho
+                                                      select DTCS).ToList();
+            List<sig_diariotrechocomb> combinadas = dcObvarix.sig_diariotrechocombs.Where(DTC => DTC.seqvoodia == seqVooDia && DTC.seqtrecho <= seqTrecho).ToList();
+
+            foreach (MovimentoTransitoDsDTO.dtEtapasCombinadasRow etapa in etapas.dtEtapasCombinadas)
+            {
+                decimal seqAeropDest = combinadas.Single(DTC => DTC.seqtrecho == etapa.SeqTrecho && DTC.seqcombinada == etapa.SeqCombinada).seqaeropdest;
+                List<sig_diariotrechocombsecao> secoesLocal = secoes.Where(S => S.seqtrecho == etapa.SeqTrecho && S.seqcombinada == etapa.SeqCombinada).ToList();
+                // Seções das combinadas de trechos anteriores com o mesmo destino (trânsito).
+                List<sig_diariotrechocombsecao> secoesTransito = secoes.Where(S => S.seqtrecho < seqTrecho &&
+                    combinadas.Any(DTC => DTC.seqtrecho == S.seqtrecho && DTC.seqcombinada == S.seqcombinada && DTC.seqaeropdest == seqAeropDest)).ToList();
+
+                foreach (decimal secao in secoesLocal.Concat(secoesTransito).Select(S => S.secao).Distinct().OrderBy(S => S))
+                {
+                    var local = secoesLocal.Where(S => S.secao == secao).ToList();
+                    var transito = secoesTransito.Where(S => S.secao == secao).ToList();
+
+                    MovimentoTransitoSetoresDsDTO.dtEtapasCombinadasSetoresRow rowSetor = retorno.dtEtapasCombinadasSetores.NewdtEtapasCombinadasSetoresRow();
+                    rowSetor.SeqVooDia = etapa.SeqVooDia;
+                    rowSetor.SeqTrecho = etapa.SeqTrecho;
+                    rowSetor.SeqCombinada = etapa.SeqCombinada;
+                    rowSetor.Secao = secao;
+                    rowSetor.Setor = Convert.ToChar(64 + Convert.ToInt32(secao)).ToString();
+                    rowSetor.PaxAdtLocal = local.Sum(S => S.paxadt + S.paxadttrc);
+                    rowSetor.PaxChdLocal = local.Sum(S => S.paxchd + S.paxchdtrc);
+                    rowSetor.PaxInfLocal = local.Sum(S => S.paxinf + S.paxinftrc);
+                    rowSetor.PaxDhcLocal = local.Sum(S => S.paxdhc);
+                    rowSetor.PaxPadLocal = local.Sum(S => S.paxpad);
+                    rowSetor.PaxAdtLocalCnxOut = local.Sum(S => S.paxadttran);
+                    rowSetor.PaxChdLocalCnxOut = local.Sum(S => S.paxchdtran);
+                    rowSetor.PaxInfLocalCnxOut = local.Sum(S => S.paxinftran);
+                    rowSetor.PaxPadLocalCnxOut = local.Sum(S => S.paxpadtran);
+                    rowSetor.PaxAdtTran = transito.Sum(S => S.paxadt + S.paxadttrc + S.paxadttran);
+                    rowSetor.PaxChdTran = transito.Sum(S => S.paxchd + S.paxchdtrc + S.paxchdtran);
+                    rowSetor.PaxInfTran = transito.Sum(S => S.paxinf + S.paxinftrc + S.paxinftran);
+                    rowSetor.PaxDhcTran = transito.Sum(S => S.paxdhc);
+                    rowSetor.PaxPadTran = transito.Sum(S => S.paxpad + S.paxpadtran);
+                    retorno.dtEtapasCombinadasSetores.AdddtEtapasCombinadasSetoresRow(rowSetor);
+                }
+
+                foreach (var dtctSecao in dcObvarix.sig_diariotrechocombtransecaos
+                                                    .Where(DTCTS => DTCTS.seqvoodia == etapa.SeqVooDia &&
+                                                                    DTCTS.seqtrecho == etapa.SeqTrecho &&
+                                                                    DTCTS.seqcombinada == etapa.SeqCombinada)
+                                                    .OrderBy(DTCTS => DTCTS.secao).ToList())
+                {
+                    MovimentoTransitoSetoresDsDTO.dtEtapasCombinadasTranSetoresRow rowTranSetor = retorno.dtEtapasCombinadasTranSetores.NewdtEtapasCombinadasTranSetoresRow();
+                    rowTranSetor.SeqVooDia = dtctSecao.seqvoodia;
+                    rowTranSetor.SeqTrecho = dtctSecao.seqtrecho;
+                    rowTranSetor.SeqCombinada = dtctSecao.seqcombinada;
+                    rowTranSetor.SeqAeropDest = dtctSecao.seqaeropdest;
+                    rowTranSetor.NumeroVoo = dtctSecao.nrvoo;
+                    rowTranSetor.Secao = dtctSecao.secao;
+                    rowTranSetor.Setor = Convert.ToChar(64 + Convert.ToInt32(dtctSecao.secao)).ToString();
+                    rowTranSetor.PaxAdt = dtctSecao.paxadt;
+                    rowTranSetor.PaxChd = dtctSecao.paxchd;
+                    rowTranSetor.PaxInf = dtctSecao.paxinf;
+                    rowTranSetor.PaxPad = dtctSecao.paxpad;
+                    retorno.dtEtapasCombinadasTranSetores.AdddtEtapasCombinadasTranSetoresRow(rowTranSetor);
+                }
+            }
+
+            return retorno;
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Data.Linq;
 using OBVARIX.DataLinqLayer;
 using System.Data;
-using OBVARIX.DTO.CustomDTO.CargaCombinada;
 
 namespace OBVARIX.DAL
 {

@@ -185,6 +185,45 @@ namespace OBVARIX.DAL
             return false;
         }
 
+        /// <summary>
+        /// Devolve o cargo vigente e a sua quantidade de passes por mês. É true para tripulante de
+        /// cargo não técnico admitido há menos meses do que o tempo de carteira (tmpcarteira) dos parâmetros.
+        /// </summary>
+        private bool TripulanteNaoTecnicoRecemContratado(sig_trippasse tripPasse, out string codCargo, out decimal? qtdPasse)
+        {
+            codCargo = ObterCodCargoTripulante(tripPasse.seqtripulante);
+
+            string cargoTripulante = codCargo;
+            sig_cargo cargo = dcObvarix.sig_cargos.Where(c => c.codcargo == cargoTripulante).SingleOrDefault();
+            qtdPasse = cargo != null ? cargo.qtdpasse : null;
+
+            if (cargo == null || cargo.flgtecnico.ToString().ToUpper().Equals("S"))
+            {
+                return false;
+            }
+
+            decimal? tmpCarteira = dcObvarix.sig_parametros.Select(p => p.tmpcarteira).First();
+            DateTime dtAdmissao = dcObvarix.sig_tripulantes.Where(t => t.seqtripulante == tripPasse.seqtripulante).Select(t => t.dtadmissao).Single();
+
+            return tmpCarteira.HasValue && dtAdmissao.AddMonths(Convert.ToInt32(tmpCarteira.Value)) > DateTime.Now;
+        }
+
+        /// <summary>
+        /// É true quando a jornada corrente do tripulante no dia do voo tem atividade que não permite
+        /// passe (flgpasse = 'N').
+        /// </summary>
+        private bool AtividadeTripBloqueiaPasse(sig_trippasse tripPasse)
+        {
+            DateTime dia = tripPasse.dtoper.Date;
+
+            return (from prog in dcObvarix.sig_programacaos
+                    join jorn in dcObvarix.sig_jornadas on prog.seqjornada equals jorn.seqjornada
+                    join ativ in dcObvarix.sig_atividades on prog.seqatividade equals (decimal?)ativ.seqatividade
+                    where jorn.seqtripulante == tripPasse.seqtripulante && jorn.dtjornada == dia && jorn.flgcorrente == 'S' &&
+                          ativ.flgpasse == 'N'
+                    select prog).Any();
+        }
+
         private bool QtdPassesExcedido(sig_trippasse tripPasse, decimal? qtdPasse)
         {
             // A null limit means the crew member has no monthly cap.

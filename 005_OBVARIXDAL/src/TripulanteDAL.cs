@@ -124,6 +124,45 @@ namespace OBVARIX.DAL
         {
             return dcObvarix.sig_tripulantes.Where(n => n.nomeguerra.ToUpper() == nomeGuerra.Trim().ToUpper()).FirstOrDefault();
         }
+        /// <summary>
+        /// Tripulantes escalados no trecho: a programação de voo ('V') das jornadas correntes na
+        /// escala do mesmo voo e data (sig_escdiariovoo), na ordem do cargo.
+        /// </summary>
+        public List<TripulanteDTO> SelectTripulantesVooTrecho(int seqVooDia, int seqTrecho)
+        {
+            var voo = dcObvarix.sig_diariovoos.Where(DV => DV.seqvoodia == seqVooDia).Select(DV => new { DV.nrvoo, DV.dtoper }).Single();
+
+            return (from PROG in dcObvarix.sig_programacaos
+                    join ESC in dcObvarix.sig_escdiariovoos on PROG.seqvoodiaesc equals ESC.seqvoodiaesc
+                    join JORN in dcObvarix.sig_jornadas on PROG.seqjornada equals JORN.seqjornada
+                    join TRIP in dcObvarix.sig_tripulantes on JORN.seqtripulante equals TRIP.seqtripulante
+                    where ESC.nrvoo == voo.nrvoo && ESC.dtoper == voo.dtoper && PROG.seqtrecho == seqTrecho &&
+                          PROG.flgtipo == 'V' && JORN.flgcorrente == 'S'
+                    let ordem = dcObvarix.sig_cargos.Where(C => C.codcargo == PROG.codcargo).Select(C => (decimal?)C.ordem).FirstOrDefault()
+                    orderby ordem, TRIP.nomeguerra
+                    select new TripulanteDTO
+                    {
+                        SeqTripulante = TRIP.seqtripulante,
+                        CodCargo = PROG.codcargo,
+                        NomeGuerra = TRIP.nomeguerra,
+                        CodDac = TRIP.coddac,
+                        Ordem = ordem ?? 0,
+                        CodFuncaoBordo = dcObvarix.sig_funcaobordos.Where(F => (char?)F.codredfuncaobordo == PROG.funcao).Select(F => F.codfuncaobordo).FirstOrDefault()
+                    }).ToList();
+        }
+
+        /// <summary>
+        /// Indica se o cargo vigente do tripulante é técnico (flgtecnico = 'S').
+        /// </summary>
+        public bool VerificaTripulanteTecnico(decimal seqTripulante)
+        {
+            DateTime agora = DateTime.Now;
+
+            return (from TC in dcObvarix.sig_tripcargos
+                    where TC.seqtripulante == seqTripulante && TC.dtinicio <= agora && (TC.dtfim == null || TC.dtfim >= agora)
+                    select TC.sig_cargo.flgtecnico).FirstOrDefault() == 'S';
+        }
+
         public void Dispose()
         {
             dcObvarix.Dispose();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlTypes;
 using System.Linq;
 using OBVARIX.DTO;
@@ -22,6 +23,79 @@ namespace OBVARIX.DAL
         {
             dcObvarix.Dispose();
         }
+        /// <summary>
+        /// Turmas que começam no período. Aeroporto e atividade (sequências, como texto) e nome de
+        /// guerra, cargo e base (cidade) de um participante filtram quando preenchidos.
+        /// </summary>
+        public List<TurmaDTO> SelectTurmaAll(DateTime periodoDe, DateTime periodoAte, string nomeGuerra, string aeroporto, string atividade, string codCargo, string seqCidade)
+        {
+            DateTime de = periodoDe.Date;
+            DateTime ate = periodoAte.Date;
+            DateTime agora = DateTime.Now;
+
+            IQueryable<sig_turma> query = dcObvarix.sig_turmas.Where(T => T.dtinicio >= de && T.dtinicio <= ate);
+
+            if (!string.IsNullOrEmpty(aeroporto))
+            {
+                decimal seqAeroporto = Convert.ToDecimal(aeroporto);
+                query = query.Where(T => T.seqaeroporto == seqAeroporto);
+            }
+
+            if (!string.IsNullOrEmpty(atividade))
+            {
+                decimal seqAtividade = Convert.ToDecimal(atividade);
+                query = query.Where(T => T.seqatividade == seqAtividade);
+            }
+
+            if (!string.IsNullOrEmpty(nomeGuerra))
+            {
+                query = query.Where(T => dcObvarix.sig_turmatripulantes.Any(TT => TT.seqturma == T.seqturma &&
+                    dcObvarix.sig_tripulantes.Any(TR => TR.seqtripulante == TT.seqtripulante && TR.nomeguerra == nomeGuerra)));
+            }
+
+            if (!string.IsNullOrEmpty(codCargo))
+            {
+                query = query.Where(T => dcObvarix.sig_turmatripulantes.Any(TT => TT.seqturma == T.seqturma &&
+                    dcObvarix.sig_tripcargos.Any(TC => TC.seqtripulante == TT.seqtripulante && TC.codcargo == codCargo && TC.dtinicio <= agora && (TC.dtfim == null || TC.dtfim >= agora))));
+            }
+
+            if (!string.IsNullOrEmpty(seqCidade))
+            {
+                decimal seqCidadeBase = Convert.ToDecimal(seqCidade);
+                query = query.Where(T => dcObvarix.sig_turmatripulantes.Any(TT => TT.seqturma == T.seqturma &&
+                    dcObvarix.sig_tripbases.Any(TB => TB.seqtripulante == TT.seqtripulante && TB.seqcidade == seqCidadeBase && TB.dtinicio <= agora && (TB.dtfim == null || TB.dtfim >= agora))));
+            }
+
+            return MontarTurmas(query.OrderBy(T => T.dtinicio).ThenBy(T => T.hrinicio)).ToList();
+        }
+
+        /// <summary>
+        /// First throws when the class does not exist.
+        /// </summary>
+        public TurmaDTO SelectTurma(int id)
+        {
+            return MontarTurmas(dcObvarix.sig_turmas.Where(T => T.seqturma == id)).First();
+        }
+
+        private IQueryable<TurmaDTO> MontarTurmas(IQueryable<sig_turma> turmas)
+        {
+            return from T in turmas
+                   select new TurmaDTO
+                   {
+                       SeqTurma = T.seqturma,
+                       InicioData = T.dtinicio,
+                       InicioHora = T.hrinicio,
+                       FimData = T.dtfim,
+                       FimHora = T.hrfim,
+                       SeqAeroporto = T.seqaeroporto,
+                       Aeroporto = dcObvarix.sig_aeroportos.Where(A => A.seqaeroporto == T.seqaeroporto).Select(A => A.codiata).FirstOrDefault(),
+                       SeqAtividade = T.seqatividade,
+                       Atividade = dcObvarix.sig_atividades.Where(A => A.seqatividade == T.seqatividade).Select(A => A.descricao).FirstOrDefault(),
+                       Observacao = T.observacao,
+                       QuantidadesParticipantes = dcObvarix.sig_turmatripulantes.Count(TT => TT.seqturma == T.seqturma)
+                   };
+        }
+
         public void Gravar(sig_turma turma)
         {
             // A seqturma of zero marks a new class. Any other value must already exist, or First

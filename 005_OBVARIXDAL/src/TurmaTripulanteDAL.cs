@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using OBVARIX.DTO;
 using OBVARIX.Common;
 using OBVARIX.DataLinqLayer;
 
@@ -17,6 +20,25 @@ namespace OBVARIX.DAL
         {
             dcObvarix.Dispose();
         }  
+
+        /// <summary>
+        /// Participantes da turma com a sua função a bordo.
+        /// </summary>
+        public List<TurmaPartcipanteDTO> SelectParticipantesTurmas(int seqTurma)
+        {
+            return (from TT in dcObvarix.sig_turmatripulantes
+                    join T in dcObvarix.sig_tripulantes on TT.seqtripulante equals T.seqtripulante
+                    where TT.seqturma == seqTurma
+                    select new TurmaPartcipanteDTO
+                    {
+                        SeqTurma = TT.seqturma,
+                        SeqTripulante = (int)TT.seqtripulante,
+                        Nome = T.nome,
+                        CodFuncaoBordo = TT.codfuncaobordo,
+                        Funcao = dcObvarix.sig_funcaobordos.Where(F => F.codfuncaobordo == TT.codfuncaobordo).Select(F => F.descrfuncaobordo).FirstOrDefault(),
+                        Observacao = TT.observacao
+                    }).ToList();
+        }
 
         /// <summary>
         /// Saves the enrollment at once. A failed submit throws and nothing is stored.

@@ -329,7 +329,7 @@ namespace OBVARIX.Web.Aeroporto
             for (int i = 1; i <= this.QtdSecaoPax; i++)
             {
                 // Carrega dados da seção
-                sig_diariotrechocombsecao secao = ((SecaoPaxCombinada)((AjaxControlToolkit.TabPanel)tcPax.FindControl("tpSecaoPax" + i.ToString())).FindControl("secaoPaxCombinada")).GetDadosSecao(out erros);
+                sig_diariotrechocombsecao secao = ((SecaoPaxCombinada)((AjaxControlToolkit.TabPanel)tcPax.FindControl("tpSecaoPax" + i.ToString())).FindControl("secaoPaxCombinada")).GetDadosSecao(ref erros);
                 secao.secao = i;
                 secao.seqvoodia = this.SeqVooDia;
                 secao.seqtrecho = this.SeqTrecho;
@@ -605,7 +605,7 @@ namespace OBVARIX.Web.Aeroporto
 
             int codigoUsuario = Convert.ToInt32(Session["member"]);
 
-            objCombinadaBL.GravarEtapaCombinadaSecoes(secoes, etapaCombinada, diarioTrecho, out erros, codigoUsuario);
+            objCombinadaBL.GravarEtapaCombinadaSecoes(secoes, etapaCombinada, diarioTrecho, ref erros, codigoUsuario);
 
             if (erros.Count > 0)
             {

@@ -33,7 +33,7 @@ namespace OBVARIX.Web.Funcionarios
         /// </summary>
         private void BindGrid()
         {
-            string constr = "Data Source=db-server.example\\SQLEXPRESS;Initial Catalog=<database>;Persist Security Info=True;User ID=<user>;Password=<password>";
+            string constr = System.Configuration.ConfigurationManager.ConnectionStrings["ObvarixConnectionString"].ConnectionString;
             using (SqlConnection con = new SqlConnection(constr))
             {
                 using (SqlCommand cmd = new SqlCommand("SELECT codpais, nomepais, codpaisicao FROM sig_pais"))
@@ -51,6 +51,14 @@ namespace OBVARIX.Web.Funcionarios
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// RenderControl da grid fora do form da página (exportações): sem esta sobrescrita a
+        /// página recusa desenhar a grid fora de um form runat=server.
+        /// </summary>
+        public override void VerifyRenderingInServerForm(Control control)
+        {
         }
 
         protected void OnPageIndexChanging(object sender, System.Web.UI.WebControls.GridViewPageEventArgs e)

@@ -11,7 +11,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
 using OBVARIX.BL;
-using OBVARIX.Common.Constants;
 using OBVARIX.DTO;
 using OBVARIX.Web.Base;
 using OBVARIX.DataLinqLayer;

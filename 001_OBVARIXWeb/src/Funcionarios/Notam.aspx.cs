@@ -14,7 +14,6 @@ using OBVARIX.DTO;
 using Ionic.Zip;
 using System.Collections.Generic;
 using AjaxControlToolkit;
-using OBVARIX.Web.Classes;
 using RestSharp;
 using Newtonsoft.Json;
 using ClosedXML.Excel;

@@ -223,7 +223,7 @@ namespace OBVARIX.Web.Tripulantes
                     }
                     else
                     {
-                        erros.Add(ObterTraducao(ObterTraducao("CadastroPessoal_OperacaoRealizadaSucesso")));
+                        erros.Add(ObterTraducao("CadastroPessoal_ValidadePassaporteErro"));
                     }
                 }
 
@@ -233,7 +233,7 @@ namespace OBVARIX.Web.Tripulantes
                 if (erros.Count == 0)
                 {
                     CarregaCampos(tripulante);
-                    MostraMensagem("");
+                    MostraMensagem(ObterTraducao("CadastroPessoal_OperacaoRealizadaSucesso"));
                 }
                 else
                 {

@@ -8,7 +8,6 @@ using RestSharp;
 using System.Configuration;
 using OBVARIX.DTO;
 using System.Text;
-using OBVARIX.WebServices;
 using System.Web.UI.HtmlControls;
 
 namespace OBVARIX.Web.Tripulantes

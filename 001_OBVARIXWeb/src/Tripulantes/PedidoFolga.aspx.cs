@@ -417,7 +417,7 @@ namespace OBVARIX.Web.Tripulantes
 
                 if (string.IsNullOrEmpty(txtObservacaoEdit.Text.Trim()))
                 {
-                    erros.Add(ObterTraducao("PedidoFolga_ObservacaoObrigatoria"));
+                    erros.Add(ObterTraducao("PedidoFolga_ObservacaoInvalida"));
                 }
                 else
                 {
@@ -441,12 +441,13 @@ namespace OBVARIX.Web.Tripulantes
         }
 
         /// <summary>
-        /// New and edited requests both go here and are both sent as PUT to api/pedidosfolga/0/.
+        /// New and edited requests both go here and are sent as PUT to api/pedidosfolga/{seqpedido}/,
+        /// where a new request has seqpedido 0.
         /// </summary>
         private void GravarPedidoFolga(sig_trippedido pedido)
         {
             var client = new RestClient(ConfigurationManager.AppSettings["ServidorObvarixApi"]);
-            var request = new RestRequest("api/pedidosfolga/0/", Method.PUT);
+            var request = new RestRequest(string.Format("api/pedidosfolga/{0}/", pedido.seqpedido), Method.PUT);
             request.RequestFormat = RestSharp.DataFormat.Json;
             // The date is sent as text. The "/" in the format is the current culture's date
             // separator, so 5 March 2017 becomes "05/03/2017" when that separator is a slash.

@@ -246,6 +246,8 @@ namespace OBVARIX.Web.br.com.airframes.raldaria {
         }
     }
     
+    public delegate void loadACRsCompletedEventHandler(object sender, loadACRsCompletedEventArgs e);
+    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1055.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="ASPX2ASP.aspx.cs" Inherits="OBVARIX.Web.ASP2ASPX.ASPX2ASP" EnableViewState="false" %><asp:Literal ID="litSession" runat="server" Mode="PassThrough" />

@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="OBVARIX.Web.Global" Language="C#" %>

@@ -1,0 +1,39 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using OBVARIX.DataLinqLayer;
+
+namespace OBVARIX.DAL
+{
+    public class AeronaveDAL : IDisposable
+    {
+        private OBVARIXDataContext dcObvarix;
+
+        public AeronaveDAL()
+        {
+            dcObvarix = new OBVARIXDataContext();
+        }
+
+        /// <summary>
+        /// Aeronave que opera o trecho.
+        /// </summary>
+        public sig_aeronave SelectAeronave(int seqVooDia, int seqTrecho)
+        {
+            return dcObvarix.sig_diariotrechos.Where(DT => DT.seqvoodia == seqVooDia && DT.seqtrecho == seqTrecho)
+                                              .Select(DT => DT.sig_aeronave).Single();
+        }
+
+        /// <summary>
+        /// Todas as aeronaves, por prefixo.
+        /// </summary>
+        public List<sig_aeronave> SelectAeronaveAll()
+        {
+            return dcObvarix.sig_aeronaves.OrderBy(a => a.prefixo).ToList();
+        }
+
+        public void Dispose()
+        {
+            dcObvarix.Dispose();
+        }
+    }
+}
