@@ -39,7 +39,9 @@ if ! vivo "$run/mail.pid"; then
 fi
 
 if ! vivo "$run/mono/fastcgi.pid"; then
-  setsid nohup fastcgi-mono-server4 "/applications=/:$site/" /socket=tcp:127.0.0.1:9001 \
+  # Arquivos que o Mono compila (marcações, App_GlobalResources) ficam em .run/mono/tmp, limpos a cada início.
+  rm -rf "$run/mono/tmp"; mkdir -p "$run/mono/tmp"
+  TMPDIR="$run/mono/tmp" setsid nohup fastcgi-mono-server4 "/applications=/:$site/" /socket=tcp:127.0.0.1:9001 \
     "/logfile=$run/mono/fastcgi.log" /loglevels=Standard > "$run/mono/saida.log" 2>&1 < /dev/null &
   echo $! > "$run/mono/fastcgi.pid"
 fi

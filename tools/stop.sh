@@ -5,9 +5,10 @@ run="$(pwd)/.run"
 
 parar() {
   if [ -f "$1" ]; then
-    kill "$(cat "$1")" 2>/dev/null
-    for i in $(seq 1 20); do kill -0 "$(cat "$1")" 2>/dev/null || break; sleep 0.5; done
-    kill -9 "$(cat "$1")" 2>/dev/null
+    pid=$(cat "$1")
+    kill "$pid" 2>/dev/null
+    for i in $(seq 1 20); do kill -0 "$pid" 2>/dev/null || break; sleep 0.5; done
+    kill -0 "$pid" 2>/dev/null && kill -9 "$pid"
     rm -f "$1"
   fi
 }

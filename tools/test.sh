@@ -16,7 +16,7 @@ if ! bash tools/start.sh; then
 fi
 runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 xml=$(mktemp)
-mono "$runner" tests/bin/Debug/net48/OBVARIX.Tests.dll -xml "$xml" -noshadow
+mono "$runner" tests/bin/Debug/net48/OBVARIX.Tests.dll -xml "$xml" -noshadow -parallel none
 total=$(grep -o 'total="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
 failed=$(grep -o 'failed="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
 errors=$(grep -o 'errors="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)

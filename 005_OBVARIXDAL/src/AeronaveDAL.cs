@@ -24,11 +24,11 @@ namespace OBVARIX.DAL
         }
 
         /// <summary>
-        /// Todas as aeronaves, por prefixo.
+        /// Todas as aeronaves, pelo prefixo reduzido (o texto das listas).
         /// </summary>
         public List<sig_aeronave> SelectAeronaveAll()
         {
-            return dcObvarix.sig_aeronaves.OrderBy(a => a.prefixo).ToList();
+            return dcObvarix.sig_aeronaves.OrderBy(a => a.prefixored).ToList();
         }
 
         public void Dispose()

@@ -24,6 +24,8 @@ namespace OBVARIX.DAL
         private IQueryable<sig_arquivo> SelectArquivos(string nomeArquivo, int seqArquivoGrupo, string codCargo, decimal? seqCidade,
             decimal? seqFrota, decimal? seqAeroporto, decimal? seqUsuarioAerop, string codFuncaoTrip)
         {
+            // As páginas passam o cargo vazio (DBNull.ToString() da chave da grid) para "sem cargo".
+            if (string.IsNullOrEmpty(codCargo)) codCargo = null;
             // object.Equals compara também os nulos (IS NULL) no SQL gerado.
             return dcObvarix.sig_arquivos.Where(A => A.nomearquivo == nomeArquivo && A.seqarquivogrupo == seqArquivoGrupo &&
                                                      object.Equals(A.codcargo, codCargo) && object.Equals(A.seqcidade, seqCidade) &&

@@ -20,22 +20,20 @@ namespace OBVARIX.DAL
         }
 
         /// <summary>
-        /// Permanências que começam no período; aeronave (prefixo), base (código IATA) e tipo filtram
-        /// só quando preenchidos.
+        /// Permanências que começam no período; aeronave (prefixo ou prefixo reduzido), base (código
+        /// IATA ou ICAO) e tipo filtram só quando preenchidos.
         /// </summary>
         public List<PermanenciaAeronavesDTO> SelectPermanenciaAeronaves(DateTime periodoDe, DateTime periodoAte, string aeronave, string aeropBase, string tipoPermanencia)
         {
-            DateTime ate = periodoAte.Date.AddDays(1);
-
             var query = from P in dcObvarix.sig_permanencias
-                        where P.dthrinicio >= periodoDe.Date && P.dthrinicio < ate
+                        where P.dthrinicio >= periodoDe && P.dthrinicio <= periodoAte
                         select P;
 
             if (!string.IsNullOrEmpty(aeronave))
-                query = query.Where(P => P.prefixo == aeronave);
+                query = query.Where(P => P.prefixo == aeronave || P.sig_aeronave.prefixored == aeronave);
 
             if (!string.IsNullOrEmpty(aeropBase))
-                query = query.Where(P => P.sig_aeroporto.codiata == aeropBase);
+                query = query.Where(P => P.sig_aeroporto.codiata == aeropBase || P.sig_aeroporto.codicao == aeropBase);
 
             if (!string.IsNullOrEmpty(tipoPermanencia))
             {

@@ -39,7 +39,7 @@ namespace OBVARIX.DAL
                                              ==
                                              tripulante.seqtripulante
                                              select t;
-                foreach (sig_tripulante t in reenvioTripulanteQuery)
+                foreach (sig_tripulante t in reenvioTripulanteQuery.ToList())
                 {
                     t.senha = novaSenhaCriptografar;
                     //O sistema obriga o Tripulante a realizar a alteração de senha na próxima vez que 

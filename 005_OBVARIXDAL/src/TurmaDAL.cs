@@ -50,7 +50,7 @@ namespace OBVARIX.DAL
             if (!string.IsNullOrEmpty(nomeGuerra))
             {
                 query = query.Where(T => dcObvarix.sig_turmatripulantes.Any(TT => TT.seqturma == T.seqturma &&
-                    dcObvarix.sig_tripulantes.Any(TR => TR.seqtripulante == TT.seqtripulante && TR.nomeguerra == nomeGuerra)));
+                    dcObvarix.sig_tripulantes.Any(TR => TR.seqtripulante == TT.seqtripulante && TR.nomeguerra.ToUpper() == nomeGuerra.ToUpper())));
             }
 
             if (!string.IsNullOrEmpty(codCargo))

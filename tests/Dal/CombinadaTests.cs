@@ -86,6 +86,8 @@ namespace OBVARIX.Tests.Dal
             dc.sig_diariotrechocombs.DeleteAllOnSubmit(dc.sig_diariotrechocombs.Where(c => c.seqvoodia == seqVooDia));
             dc.sig_diariotrechos.DeleteAllOnSubmit(dc.sig_diariotrechos.Where(t => t.seqvoodia == seqVooDia));
             dc.sig_diariovoos.DeleteAllOnSubmit(dc.sig_diariovoos.Where(v => v.seqvoodia == seqVooDia));
+            string chave = "[seqvoodia:" + seqVooDia + " ";
+            dc.sig_auditorias.DeleteAllOnSubmit(dc.sig_auditorias.Where(a => a.descricao.StartsWith(chave)));
             dc.SubmitChanges();
         }
 

@@ -40,16 +40,32 @@ namespace OBVARIX.Tests.Site
         }
 
         [Fact]
-        public void TesteErro_LevaAPaginaDeErroDaArea()
+        public void AlterarSenha_SenhaAtualErrada_NaoAltera()
         {
             using (var site = new SiteClient())
             {
-                site.Entrar("func", "1");
-                site.Get("Funcionarios/TesteErro.aspx");
+                site.Login("func", "obvarix", "1");
+
+                site.Clicar("btnConfirmar", ("txtSenhaAtual", "errada"), ("txtNovaSenha", "nova123"), ("txtConfirmacaoSenha", "nova123"));
+
+                Assert.Contains("alert('A senha atual não confere.')", site.Html);
+            }
+        }
+
+        [Theory]
+        [InlineData("func", "1", "Funcionarios", "ErroFunc.aspx")]
+        [InlineData("trip", "2", "Tripulantes", "ErroTrip.aspx")]
+        [InlineData("aerop", "3", "Aeroporto", "ErroAerop.aspx")]
+        public void TesteErro_LevaAPaginaDeErroDaArea(string usuario, string dominio, string area, string paginaErro)
+        {
+            using (var site = new SiteClient())
+            {
+                site.Entrar(usuario, dominio);
+                site.Get(area + "/TesteErro.aspx");
 
                 site.Clicar("btnGerarErro");
 
-                Assert.Equal("/Funcionarios/ErroFunc.aspx", site.Caminho);
+                Assert.Equal("/" + area + "/" + paginaErro, site.Caminho);
                 Assert.Equal("Teste de tratamento de erro.", site.Texto("lblMensagemErro"));
             }
         }

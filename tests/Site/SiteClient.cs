@@ -88,9 +88,10 @@ namespace OBVARIX.Tests.Site
         public string Nome(string id)
         {
             if (id.StartsWith("__")) return id;
-            foreach (Match m in Regex.Matches(Html ?? "", "name=\"([^\"]+)\""))
+            // Campos pelo name; controles sem campo (Menu, GridView, LinkButton) pelo alvo de __doPostBack.
+            foreach (Match m in Regex.Matches(WebUtility.HtmlDecode(Html ?? ""), "name=\"([^\"]+)\"|__doPostBack\\(\\\\?'([^'\\\\]+)"))
             {
-                string n = WebUtility.HtmlDecode(m.Groups[1].Value);
+                string n = m.Groups[1].Success ? m.Groups[1].Value : m.Groups[2].Value;
                 if (n == id || n.EndsWith("$" + id)) return n;
             }
             return id;
@@ -129,6 +130,19 @@ namespace OBVARIX.Tests.Site
         {
             Match m = Regex.Match(Html, "<(\\w+)[^>]*\\sid=\"(?:[^\"]*_)?" + Regex.Escape(id) + "\"[^>]*>(.*?)</\\1>", RegexOptions.Singleline);
             return m.Success ? WebUtility.HtmlDecode(Regex.Replace(m.Groups[2].Value, "<[^>]+>", "")).Trim() : null;
+        }
+
+        /// <summary>Clica num botão enviando um arquivo no FileUpload (ID) dado, como multipart/form-data.</summary>
+        public string ClicarComArquivo(string botao, string arquivo, string nomeArquivo, byte[] conteudo, params (string id, string valor)[] campos)
+        {
+            var form = Campos();
+            foreach (var c in campos) form[Nome(c.id)] = c.valor;
+            form[Nome(botao)] = Atributo(Regex.Match(Html, "<input[^>]*name=\"" + Regex.Escape(Nome(botao)) + "\"[^>]*>").Value, "value") ?? "";
+            var corpo = new MultipartFormDataContent();
+            foreach (var c in form) corpo.Add(new StringContent(c.Value), c.Key);
+            corpo.Add(new ByteArrayContent(conteudo), Nome(arquivo), nomeArquivo);
+            Match acao = Regex.Match(Html, "<form[^>]*action=\"([^\"]*)\"", RegexOptions.IgnoreCase);
+            return Guardar(http.PostAsync(new Uri(Url, acao.Success ? WebUtility.HtmlDecode(acao.Groups[1].Value) : Url.AbsolutePath), corpo).Result);
         }
 
         private string Enviar(Dictionary<string, string> form)

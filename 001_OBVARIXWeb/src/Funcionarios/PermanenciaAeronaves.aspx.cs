@@ -999,11 +999,12 @@ namespace OBVARIX.Web.Funcionarios
             sbScript.Append(@"		{" + Environment.NewLine);
             sbScript.Append(@"			var dataInicioNode = responseXML.getElementsByTagName('dataInicio')[0];" + Environment.NewLine);
             sbScript.Append(@"			var dataInicioTextNode = dataInicioNode.firstChild;" + Environment.NewLine);
-            sbScript.Append(@"			var dataInicio = dataInicioTextNode.nodeValue;" + Environment.NewLine);
+            // Um elemento vazio (data não encontrada) não tem nó de texto: o campo fica em branco.
+            sbScript.Append(@"			var dataInicio = dataInicioTextNode ? dataInicioTextNode.nodeValue : '';" + Environment.NewLine);
             sbScript.Append(Environment.NewLine);
             sbScript.Append(@"			var dataFimNode = responseXML.getElementsByTagName('dataFim')[0];" + Environment.NewLine);
             sbScript.Append(@"			var dataFimTextNode = dataFimNode.firstChild;" + Environment.NewLine);
-            sbScript.Append(@"			var dataFim = dataFimTextNode.nodeValue;" + Environment.NewLine);
+            sbScript.Append(@"			var dataFim = dataFimTextNode ? dataFimTextNode.nodeValue : '';" + Environment.NewLine);
             sbScript.Append(Environment.NewLine);
             sbScript.Append(@"			txtInicio.value = dataInicio;" + Environment.NewLine);
             sbScript.Append(@"			txtFim.value = dataFim;" + Environment.NewLine);

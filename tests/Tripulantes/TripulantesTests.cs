@@ -1,0 +1,370 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using OBVARIX.BL;
+using OBVARIX.DataLinqLayer;
+using OBVARIX.Tests.Site;
+using Xunit;
+
+namespace OBVARIX.Tests.Tripulantes
+{
+    /// <summary>
+    /// Área dos tripulantes pelo site no ar (tools/start.sh, com o substituto da API) e as regras do passe pela BL.
+    /// Cada teste grava um tripulante próprio (TRIPTESTE, senha "obvarix", cargo TST9) com uma jornada de hoje
+    /// de um voo CGH-GRU de 2 h e 500 km, e apaga tudo no fim.
+    /// </summary>
+    public class TripulantesTests : IDisposable
+    {
+        private const int Trip = 9901, Jornada = 990901, VooEsc = 990901;
+        private const string Guerra = "TRIPTESTE";
+        private static readonly DateTime Hoje = DateTime.Today;
+        private readonly DateTime inicio = DateTime.Now.AddSeconds(-1);
+
+        public TripulantesTests()
+        {
+            Apagar();
+            Sql(@"INSERT INTO sig_cargo (codcargo, descrcargo, ordem, flgtecnico) VALUES ('TST9', 'CARGO TESTE', 99, 'S')");
+            Sql(@"INSERT INTO sig_tripulante (seqtripulante, nomeguerra, nome, sexo, dtadmissao, email, senha, flgaltera, codpais)
+                  VALUES ({0}, {1}, 'TRIPULANTE TESTE', 'F', '2000-01-01', 'triptest@obvarix.local', 'P`Y]WHZCKCJHNHRMQMUM', 'N', 'BR')", Trip, Guerra);
+            Sql(@"INSERT INTO sig_tripcargo (seqtripulante, codcargo, dtinicio) VALUES ({0}, 'TST9', '2000-01-01')", Trip);
+            Sql(@"INSERT INTO sig_frota (seqfrota, codfrota, velocmedia, capac_pax, capac_carga, combustivel, capac_pax_max, corfrota, qtdacftmnt, codfrotaiata, flgfrotaempresa, codfrotaicao, flgjato)
+                  VALUES (992, 'TS9', 0, 10, 0, 0, 10, 0, 0, 'TS9', 'S', 'TS9', 'S')");
+            Sql(@"INSERT INTO sig_escdiariovoo (seqvoodiaesc, siglaempresa, nrvoo, dtoper, tipovoo, statusvoo, flggersistema) VALUES ({0}, 'OBX', 9901, {1}, 'R', 'N', 'N')", VooEsc, Hoje);
+            Sql(@"INSERT INTO sig_escdiariotrecho (seqvoodiaesc, seqtrecho, seqfrota, seqaeroporig, seqaeropdest, partidaprev, chegadaprev, flgcancelado)
+                  VALUES ({0}, 1, 992, 1, 1, {1}, {2}, 'N')", VooEsc, Hoje.AddHours(10), Hoje.AddHours(12));
+            Sql(@"INSERT INTO sig_jornada (seqjornada, seqtripulante, dtjornada, flgcorrente, textojornada, textojornadaant, kmsav, kmres, kmvoo, flgestado, dthrapresentacao, dthrcorte, observacao)
+                  VALUES ({0}, {1}, {2}, 'S', 'TST 9901', 'ANTIGA', 0, 0, 500, 'P', {3}, {4}, 'OBS TESTE')", Jornada, Trip, Hoje, Hoje.AddHours(9), Hoje.AddHours(13));
+            Sql(@"INSERT INTO sig_programacao (seqjornada, seqprogramacao, flgtipo, seqvoodiaesc, seqtrecho, funcao, dthrinicio, dthrfim, kmnormal, kmdiurna, kmnoturna, kmespdiurna, kmespnoturna,
+                  hrdiurna, hrnoturna, kmdiurnaexec, hrdiurnaexec, codcargo) VALUES ({0}, 1, 'V', {1}, 1, 'C', {2}, {3}, 0, 500, 0, 0, 0, 2, 0, 500, 2, 'TST9')",
+                Jornada, VooEsc, Hoje.AddHours(10), Hoje.AddHours(12));
+        }
+
+        public void Dispose() { Apagar(); }
+
+        private static void Apagar()
+        {
+            Sql("DELETE FROM sig_auditoriadoc WHERE sequsuario = {0} AND dominio = 'Tripulantes'", Trip);
+            Sql("DELETE FROM sig_arquivo WHERE seqarquivogrupo = 9901");
+            Sql("DELETE FROM sig_arquivogrupo WHERE seqarquivogrupo = 9901");
+            Sql("DELETE FROM sig_trippasse WHERE seqtripulante = {0}", Trip);
+            Sql("DELETE FROM sig_trippedido WHERE seqtripulante = {0}", Trip);
+            Sql("DELETE FROM sig_programacao WHERE seqjornada IN ({0}, {1})", Jornada, Jornada + 1);
+            Sql("DELETE FROM sig_jornada WHERE seqtripulante = {0}", Trip);
+            Sql("DELETE FROM sig_escdiariotrecho WHERE seqvoodiaesc = {0}", VooEsc);
+            Sql("DELETE FROM sig_escdiariovoo WHERE seqvoodiaesc = {0}", VooEsc);
+            Sql("DELETE FROM sig_atividade WHERE seqatividade = 9901");
+            Sql("DELETE FROM api_acr WHERE prefixo = 'TST99'");
+            Sql("DELETE FROM sig_tripcargo WHERE seqtripulante = {0}", Trip);
+            Sql("DELETE FROM sig_tripulante WHERE seqtripulante = {0}", Trip);
+            Sql("DELETE FROM sig_cargo WHERE codcargo = 'TST9'");
+            Sql("DELETE FROM sig_frota WHERE seqfrota = 992");
+        }
+
+        private static int Sql(string comando, params object[] valores)
+        {
+            using (var dc = new OBVARIXDataContext())
+                return dc.ExecuteCommand(comando, valores);
+        }
+
+        private static T Valor<T>(string consulta, params object[] valores)
+        {
+            using (var dc = new OBVARIXDataContext())
+                return dc.ExecuteQuery<T>(consulta, valores).FirstOrDefault();
+        }
+
+        private static SiteClient Entrar()
+        {
+            var site = new SiteClient();
+            site.Entrar(Guerra, "2");
+            return site;
+        }
+
+        private static string Alerta(SiteClient site)
+        {
+            return Regex.Matches(site.Html, @"alert\('(.*?)'\);").Cast<Match>().Select(m => m.Groups[1].Value).LastOrDefault();
+        }
+
+        /// <summary>Alvo de __doPostBack de um controle sem name (LinkButton, linha de grade).</summary>
+        private static string Alvo(SiteClient site, string id)
+        {
+            return Regex.Match(site.Html, @"__doPostBack\(&#39;([^&]*" + id + ")&#39;").Groups[1].Value;
+        }
+
+        /// <summary>Mensagens gravadas pelo correio local (.run/mail/new) desde o início do teste.</summary>
+        private List<string> Correio()
+        {
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (dir != null && !File.Exists(Path.Combine(dir.FullName, "tools", "start.sh"))) dir = dir.Parent;
+            var pasta = Path.Combine(dir.FullName, ".run", "mail", "new");
+            return Directory.GetFiles(pasta).Where(f => File.GetLastWriteTime(f) >= inicio).Select(File.ReadAllText).ToList();
+        }
+
+        private static string Busca(string pagina, params (string id, string valor)[] campos)
+        {
+            using (var site = Entrar())
+            {
+                site.Get("Tripulantes/" + pagina);
+                site.Clicar("btnPesquisar", campos);
+                Assert.Equal("/Tripulantes/" + pagina.Split('?')[0], site.Caminho);
+                return site.Html;
+            }
+        }
+
+        #region Um teste por tarefa
+
+        [Fact]
+        public void CadastroPessoal_GravaEnderecoComCidadeDaUF()
+        {
+            using (var site = Entrar())
+            {
+                site.Get("Tripulantes/CadastroPessoal.aspx");
+                site.PostBack("ddlUF", "", ("ddlUF", "SP"));
+                Assert.Contains(">SAO PAULO</option>", site.Html);
+
+                site.Clicar("btnGravar", ("txtEndereco", "RUA DO TESTE 1"), ("ddlCidade", "1"), ("txtValidadePassaporte", "31/12/2030"));
+
+                Assert.Equal("Operação realizada com sucesso.", Alerta(site));
+            }
+            Assert.Equal("RUA DO TESTE 1|SP|1|2030", Valor<string>(
+                "SELECT endereco + '|' + coduf + '|' + CAST(CAST(seqcidade AS int) AS varchar(5)) + '|' + CAST(YEAR(dtpassaporte) AS varchar(4)) FROM sig_tripulante WHERE seqtripulante = {0}", Trip));
+        }
+
+        [Theory]
+        [InlineData("P")]
+        [InlineData("E")]
+        public void Escala_MostraAJornadaDoMes(string estado)
+        {
+            string html = Busca("Escala.aspx?flgestado=" + estado, ("ddlMeses", Hoje.Month.ToString()), ("ddlAnos", Hoje.Year.ToString()));
+
+            Assert.Contains("TST 9901", html);
+            Assert.Contains("ProgramacaoTripulante.aspx?jornada=" + Jornada, html);
+            Assert.Contains("avisado=true&amp;mes=" + Hoje.Month + "&amp;ano=" + Hoje.Year + "&amp;jornada=" + Jornada, html);
+        }
+
+        [Fact]
+        public void Escala_CienciaDaAlteracaoGravaOAviso()
+        {
+            using (var site = Entrar())
+            {
+                site.Get(string.Format("Tripulantes/Escala.aspx?flgestado=E&avisado=true&mes={0}&ano={1}&jornada={2}", Hoje.Month, Hoje.Year, Jornada));
+
+                Assert.StartsWith("Ciência da alteração", Alerta(site));
+                Assert.DoesNotContain("class=\"EscalaAlterada\"", site.Html);
+            }
+            Assert.Equal(Guerra, Valor<string>("SELECT nomeavisado FROM sig_jornada WHERE seqjornada = {0} AND dthravisado IS NOT NULL", Jornada));
+        }
+
+        [Fact]
+        public void ProgramacaoTripulante_MostraOVooComLinksParaTripulacaoEAeronave()
+        {
+            using (var site = Entrar())
+            {
+                site.Get(string.Format("Tripulantes/ProgramacaoTripulante.aspx?jornada={0}&Ano={1}&Mes={2}&Dia={3}", Jornada, Hoje.Year, Hoje.Month, Hoje.Day));
+
+                Assert.Contains("EscalaTripulante.aspx?voo=9901&amp;origem=CGH&amp;destino=CGH&amp;seqVooDiaEsc=" + VooEsc + "&amp;seqTrecho=1", site.Html);
+                Assert.Contains("DetalhesAeronave.aspx?prefixo=TS9", site.Html);
+            }
+        }
+
+        [Fact]
+        public void EscalaTripulante_MostraATripulacaoDoTrecho()
+        {
+            using (var site = Entrar())
+            {
+                site.Get("Tripulantes/EscalaTripulante.aspx?voo=9901&origem=CGH&destino=CGH&seqVooDiaEsc=" + VooEsc + "&seqTrecho=1");
+
+                Assert.Equal("9901 [CGH - CGH]", site.Texto("lblVoo"));
+                Assert.Contains("<td>" + Guerra + "</td>", site.Html);
+            }
+        }
+
+        [Fact]
+        public void DetalhesAeronave_MostraOsRegistrosDoCtm()
+        {
+            Sql("INSERT INTO api_acr (prefixo, ata, categoria, datalancamento, datalimite, descricao, mel, tlb) VALUES ('TST99', '21', 'C', {0}, {1}, 'AR CONDICIONADO INOPERANTE', '21-01', 'TLB1')",
+                Hoje, Hoje.AddDays(3));
+            using (var site = Entrar())
+            {
+                site.Get("Tripulantes/DetalhesAeronave.aspx?prefixo=TST99");
+
+                Assert.Contains("Descrição: AR CONDICIONADO INOPERANTE", site.Texto("txtResultado"));
+                Assert.Contains("Data Limite: " + Hoje.AddDays(3).ToString("dd/MM/yyyy"), site.Texto("txtResultado"));
+            }
+        }
+
+        [Fact]
+        public void Diaria_MostraAsDiariasDoMes()
+        {
+            string html = Busca("Diaria.aspx?flgestado=E", ("ddlMeses", Hoje.Month.ToString()), ("ddlAnos", Hoje.Year.ToString()));
+
+            Assert.Contains("<td>" + Hoje.ToString("dd/MM/yyyy") + "</td>", html);
+            Assert.Contains("TST 9901", html);
+        }
+
+        [Theory]
+        [InlineData("PagamentoHr.aspx?tipo=E", "2,00")]
+        [InlineData("PagamentoKm.aspx?tipo=E", "500")]
+        public void Pagamento_MostraAsEtapasETotais(string pagina, string total)
+        {
+            string html = Busca(pagina, ("txtDataInicio", Hoje.AddDays(-5).ToString("dd/MM/yyyy")), ("txtDataFim", Hoje.ToString("dd/MM/yyyy")));
+
+            Assert.Contains("TST 9901", html);
+            Assert.Matches("class=\"Total\">(?s:.)*?<td class=\"Numero\">" + total + "</td>", html);
+        }
+
+        [Fact]
+        public void PedidoFolga_CriaAlteraEExclui()
+        {
+            string dia = Hoje.AddDays(20).ToString("dd/MM/yyyy"), outroDia = Hoje.AddDays(21).ToString("dd/MM/yyyy");
+            using (var site = Entrar())
+            {
+                site.Get("Tripulantes/PedidoFolga.aspx");
+                site.Clicar("btnNovoRegistro");
+                site.Clicar("btnGravar", ("txtData", dia), ("txtObservacao", "FOLGA TESTE"));
+                Assert.Equal("Operação realizada com sucesso.", Alerta(site));
+                Assert.Contains(dia, site.Html);
+
+                site.PostBack(Alvo(site, "gvPedidos"), "Select$0");
+                Assert.Equal(dia, site.Campos()[site.Nome("txtDataEdit")]);
+                site.Clicar("btnEditar", ("txtDataEdit", outroDia), ("txtObservacaoEdit", "FOLGA ALTERADA"));
+                Assert.Equal(1, Valor<int>("SELECT COUNT(*) FROM sig_trippedido WHERE seqtripulante = {0} AND dtpedido = {1} AND observacao = 'FOLGA ALTERADA'", Trip, Hoje.AddDays(21)));
+                Assert.Equal(1, Valor<int>("SELECT COUNT(*) FROM sig_trippedido WHERE seqtripulante = {0}", Trip));
+
+                site.Clicar("btnExcluirPedido");
+                Assert.Equal("Operação realizada com sucesso.", Alerta(site));
+            }
+            Assert.Equal(0, Valor<int>("SELECT COUNT(*) FROM sig_trippedido WHERE seqtripulante = {0}", Trip));
+        }
+
+        [Fact]
+        public void DocumentosTripulantes_ObrigatorioNaoLidoPrendeNaPaginaAteODownload()
+        {
+            Sql("INSERT INTO sig_arquivogrupo (seqarquivogrupo, nomegrupo) VALUES (9901, 'GRUPO TESTE')");
+            Sql("INSERT INTO sig_arquivo (nomearquivo, seqarquivogrupo, dtarquivo, arquivo, flgobrigatorio, codcargo) VALUES ('manual_teste.pdf', 9901, {0}, {1}, 'S', 'TST9')",
+                Hoje, System.Text.Encoding.ASCII.GetBytes("%PDF-1.4 teste"));
+            using (var site = Entrar())
+            {
+                Assert.Equal("/Tripulantes/DocumentosTripulantes.aspx", site.Caminho);
+                Assert.Contains("manual_teste.pdf", site.Html);
+
+                site.PostBack(Alvo(site, "lkbNomeArquivo"), "");
+                Assert.Equal("%PDF-1.4 teste", site.Html);
+                Assert.Equal(1, Valor<int>("SELECT COUNT(*) FROM sig_auditoriadoc WHERE sequsuario = {0} AND nomearquivo = 'manual_teste.pdf' AND nomearquivogrupo = 'GRUPO TESTE' AND codcargo = 'TST9'", Trip));
+
+                site.Get("Tripulantes/Home.aspx");
+                Assert.Equal("/Tripulantes/Home.aspx", site.Caminho);
+            }
+        }
+
+        [Fact]
+        public void SolicitacaoPasse_PedeECancelaComEmail()
+        {
+            string dia = Hoje.AddDays(5).ToString("dd/MM/yyyy");
+            using (var site = Entrar())
+            {
+                site.Get("Tripulantes/SolicitacaoPasse.aspx");
+                site.Clicar("btnNovoPasse");
+                site.Clicar("btnEnviar", ("txtNumeroVoo", "1234"), ("ddlAeropOrigem", "1"), ("ddlAeropDestino", "1"), ("txtDataVoo", dia), ("txtObservacao", "PASSE TESTE"));
+                Assert.Equal("Operação realizada com sucesso.", Alerta(site));
+                Assert.Contains("Confirma", site.Html);
+                Assert.Single(Correio(), m => m.Contains("Autoriza") && m.Contains("Cc: triptest@obvarix.local"));
+
+                string botao = Regex.Match(site.Html, "<input type=\"image\" name=\"([^\"]*ibtnCancelarPasse)\"").Groups[1].Value;
+                var form = site.Campos();
+                form[botao + ".x"] = "1";
+                form[botao + ".y"] = "1";
+                site.Post(site.Caminho, form);
+                Assert.Equal("Passe cancelado com sucesso.", Alerta(site));
+            }
+            Assert.Equal(1, Valor<int>("SELECT COUNT(*) FROM sig_trippasse WHERE seqtripulante = {0} AND nrvoo = 1234 AND dtcancelado IS NOT NULL", Trip));
+            Assert.Single(Correio(), m => m.Contains("Cancelamento Passe Tripulante Extra - TST9 - " + Guerra));
+        }
+
+        [Fact]
+        public void RelatorioHorasVooMensais_MostraAsHorasDoMes()
+        {
+            string html = Busca("RelatorioHorasVooMensais.aspx", ("txtAno", Hoje.Year.ToString()));
+
+            Assert.Matches("<td>Executado</td>(?s:.)*>2,00</td>", html);
+        }
+
+        #endregion
+
+        #region Regras e erros
+
+        [Fact]
+        public void PedidoFolga_SemObservacao_NaoGrava()
+        {
+            using (var site = Entrar())
+            {
+                site.Get("Tripulantes/PedidoFolga.aspx");
+                site.Clicar("btnNovoRegistro");
+                site.Clicar("btnGravar", ("txtData", Hoje.AddDays(20).ToString("dd/MM/yyyy")), ("txtObservacao", ""));
+
+                Assert.Equal("Observação inválida.", Alerta(site));
+            }
+            Assert.Equal(0, Valor<int>("SELECT COUNT(*) FROM sig_trippedido WHERE seqtripulante = {0}", Trip));
+        }
+
+        [Fact]
+        public void PedidoFolga_DiaJaPedido_Recusado()
+        {
+            string dia = Hoje.AddDays(20).ToString("dd/MM/yyyy");
+            using (var site = Entrar())
+            {
+                site.Get("Tripulantes/PedidoFolga.aspx");
+                site.Clicar("btnNovoRegistro");
+                site.Clicar("btnGravar", ("txtData", dia), ("txtObservacao", "PRIMEIRO"));
+                site.Clicar("btnNovoRegistro");
+                site.Clicar("btnGravar", ("txtData", dia), ("txtObservacao", "SEGUNDO"));
+
+                Assert.NotEqual("Operação realizada com sucesso.", Alerta(site));
+            }
+            Assert.Equal(1, Valor<int>("SELECT COUNT(*) FROM sig_trippedido WHERE seqtripulante = {0}", Trip));
+        }
+
+        private static List<string> PedirPasse(DateTime dia)
+        {
+            var passe = new sig_trippasse { seqtripulante = Trip, nrvoo = 1234, seqaeroporig = 1, seqaeropdest = 1, dtoper = dia };
+            var erros = new List<string>();
+            using (var bl = new SolicitacaoPasseBL())
+                bl.Insert(ref passe, ref erros);
+            return erros;
+        }
+
+        [Fact]
+        public void Passe_TripulanteBloqueado_Recusado()
+        {
+            Sql("UPDATE sig_tripulante SET flgpasse = 'N' WHERE seqtripulante = {0}", Trip);
+
+            Assert.Equal(new[] { "O tripulante não pode solicitar passe." }, PedirPasse(Hoje.AddDays(5)));
+        }
+
+        [Fact]
+        public void Passe_LimiteDoMesAtingido_Recusado()
+        {
+            DateTime dia = new DateTime(Hoje.Year, Hoje.Month, 1).AddMonths(1);
+            Sql("UPDATE sig_cargo SET qtdpasse = 1 WHERE codcargo = 'TST9'");
+            Sql("INSERT INTO sig_trippasse (seqpasse, seqtripulante, dtpasse, dtoper, nrvoo, seqaeroporig, seqaeropdest) VALUES (99999901, {0}, {1}, {2}, 1, 1, 1)", Trip, Hoje, dia.AddDays(9));
+
+            Assert.Equal(new[] { "O tripulante não pode mais solicitar passes para o mês especificado." }, PedirPasse(dia));
+        }
+
+        [Fact]
+        public void Passe_AtividadeQueNaoPermitePasseNoDia_Recusado()
+        {
+            DateTime dia = Hoje.AddDays(7);
+            Sql(@"INSERT INTO sig_atividade (seqatividade, codatividade, codtipoatividade, descricao, flgpagadiaria, flgrelat, flgbloqueado, flgalmoco, flgrepouso, flgpagapublic, flgpasse)
+                  VALUES (9901, 'TSTSAV', 'SAV', 'SOBREAVISO TESTE', 'N', 'N', 'N', 'N', 'N', 'N', 'N')");
+            Sql("INSERT INTO sig_jornada (seqjornada, seqtripulante, dtjornada, flgcorrente, kmsav, kmres, kmvoo, flgestado) VALUES ({0}, {1}, {2}, 'S', 0, 0, 0, 'P')", Jornada + 1, Trip, dia);
+            Sql(@"INSERT INTO sig_programacao (seqjornada, seqprogramacao, flgtipo, seqatividade, kmnormal, kmdiurna, kmnoturna, kmespdiurna, kmespnoturna, hrdiurna, hrnoturna)
+                  VALUES ({0}, 1, 'A', 9901, 0, 0, 0, 0, 0, 0, 0)", Jornada + 1);
+
+            Assert.Equal(new[] { "O tripulante possui atividades que não permitem solicitação de passe no dia especificado." }, PedirPasse(dia));
+        }
+
+        #endregion
+    }
+}
