@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Funcionarios/Funcionarios.Master" AutoEventWireup="true" CodeBehind="ApisFcmManual.aspx.cs" Inherits="OBVARIX.Web.Funcionarios.ApisFcmManual" %>
+<%@ Page Language="C#" MasterPageFile="~/Funcionarios/Funcionarios.Master" AutoEventWireup="true" ValidateRequest="false" CodeBehind="ApisFcmManual.aspx.cs" Inherits="OBVARIX.Web.Funcionarios.ApisFcmManual" %>
 <%@ Register Assembly="AjaxControlToolkit" Namespace="AjaxControlToolkit" TagPrefix="ajaxToolkit" %>
 <asp:Content ID="cntTitulo" ContentPlaceHolderID="cphTituloPagina" runat="server">
     <asp:Label ID="lblTituloPagina" runat="server" Text="APIS FCM Manual"></asp:Label>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Funcionarios/Funcionarios.Master" AutoEventWireup="true" CodeBehind="ApisMclManual.aspx.cs" Inherits="OBVARIX.Web.Funcionarios.ApisMclManual" %>
+<%@ Page Language="C#" MasterPageFile="~/Funcionarios/Funcionarios.Master" AutoEventWireup="true" ValidateRequest="false" CodeBehind="ApisMclManual.aspx.cs" Inherits="OBVARIX.Web.Funcionarios.ApisMclManual" %>
 <%@ Register Assembly="AjaxControlToolkit" Namespace="AjaxControlToolkit" TagPrefix="ajaxToolkit" %>
 <asp:Content ID="cntTitulo" ContentPlaceHolderID="cphTituloPagina" runat="server">
     <asp:Label ID="lblTituloPagina" runat="server" Text="APIS MCL Manual"></asp:Label>

@@ -142,7 +142,14 @@ namespace OBVARIX.Web.Funcionarios
                     seqUsuarioAerop = Convert.ToDecimal(gvDocumentos.DataKeys[rowIndex]["SeqUsuarioAerop"]);
                 }
 
-                sig_arquivo objArquivo = objDocumentosBL.SelectArquivo(nomeArquivo, seqArquivoGrupo, codCargo, seqCidade, seqFrota, seqAeroporto, seqUsuarioAerop, null);
+                // A função do tripulante também faz parte da chave do arquivo (como na exclusão).
+                string codFuncaoTrip = null;
+                if (gvDocumentos.DataKeys[rowIndex]["CodFuncaoTrip"] != null && !String.IsNullOrEmpty(gvDocumentos.DataKeys[rowIndex]["CodFuncaoTrip"].ToString()))
+                {
+                    codFuncaoTrip = gvDocumentos.DataKeys[rowIndex]["CodFuncaoTrip"].ToString();
+                }
+
+                sig_arquivo objArquivo = objDocumentosBL.SelectArquivo(nomeArquivo, seqArquivoGrupo, codCargo, seqCidade, seqFrota, seqAeroporto, seqUsuarioAerop, codFuncaoTrip);
                 if (objArquivo != null)
                 {
                     // All three clears run before anything is written, so no buffered page output
