@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.Linq;
 using System.Linq;
 using OBVARIX.DataLinqLayer;
@@ -123,6 +124,35 @@ namespace OBVARIX.DAL
         }
 
         /// <summary>
+        /// Preenche as colunas de soma de carga, comuns às tabelas dos dois relatórios.
+        /// </summary>
+        private static void SomarCargas(DataRow row, IEnumerable<CargaEtapa> cargas)
+        {
+            row["CargaPaga"] = cargas.Sum(c => c.Carga.cargapaga);
+            row["CargaGratis"] = cargas.Sum(c => c.Carga.cargagratis);
+            row["CorreioAO"] = cargas.Sum(c => c.Carga.correioao);
+            row["CorreioLC"] = cargas.Sum(c => c.Carga.correiolc);
+            row["PesoBruto"] = cargas.Sum(c => c.Carga.pesobruto ?? 0);
+        }
+
+        /// <summary>
+        /// Preenche a linha de uma etapa combinada (dados da etapa e soma das suas cargas).
+        /// </summary>
+        private static void PreencherEtapa(DataRow row, IEnumerable<CargaEtapa> etapa)
+        {
+            CargaEtapa primeira = etapa.First();
+            row["SeqVooDia"] = primeira.Carga.seqvoodia;
+            row["SeqTrecho"] = primeira.Carga.seqtrecho;
+            row["SeqCombinada"] = primeira.Carga.seqcombinada;
+            row["DataOperacao"] = primeira.DataOperacao;
+            row["NumeroVoo"] = primeira.NumeroVoo;
+            row["Prefixo"] = primeira.Prefixo;
+            row["Origem"] = primeira.Origem;
+            row["Destino"] = primeira.Destino;
+            SomarCargas(row, etapa);
+        }
+
+        /// <summary>
         /// Totais de carga por dia e, em cada dia, por etapa combinada.
         /// </summary>
         public CargaEmbarcadaSinteticoDsDTO SelectEtapasCombinadasSintetico(DateTime periodoDe, DateTime periodoAte, string origem, int? nrVoo)
@@ -134,30 +164,13 @@ namespace OBVARIX.DAL
             {
                 CargaEmbarcadaSinteticoDsDTO.dtSomaCargaDiaRow rowDia = ds.dtSomaCargaDia.NewdtSomaCargaDiaRow();
                 rowDia.DataOperacao = dia.Key;
-                rowDia.CargaPaga = dia.Sum(c => c.Carga.cargapaga);
-                rowDia.CargaGratis = dia.Sum(c => c.Carga.cargagratis);
-                rowDia.CorreioAO = dia.Sum(c => c.Carga.correioao);
-                rowDia.CorreioLC = dia.Sum(c => c.Carga.correiolc);
-                rowDia.PesoBruto = dia.Sum(c => c.Carga.pesobruto ?? 0);
+                SomarCargas(rowDia, dia);
                 ds.dtSomaCargaDia.AdddtSomaCargaDiaRow(rowDia);
 
                 foreach (var etapa in dia.GroupBy(c => new { c.Carga.seqvoodia, c.Carga.seqtrecho, c.Carga.seqcombinada }))
                 {
-                    CargaEtapa primeira = etapa.First();
                     CargaEmbarcadaSinteticoDsDTO.dtDetalheCargaRow rowEtapa = ds.dtDetalheCarga.NewdtDetalheCargaRow();
-                    rowEtapa.SeqVooDia = etapa.Key.seqvoodia;
-                    rowEtapa.SeqTrecho = etapa.Key.seqtrecho;
-                    rowEtapa.SeqCombinada = etapa.Key.seqcombinada;
-                    rowEtapa.DataOperacao = primeira.DataOperacao;
-                    rowEtapa.NumeroVoo = primeira.NumeroVoo;
-                    rowEtapa.Prefixo = primeira.Prefixo;
-                    rowEtapa.Origem = primeira.Origem;
-                    rowEtapa.Destino = primeira.Destino;
-                    rowEtapa.CargaPaga = etapa.Sum(c => c.Carga.cargapaga);
-                    rowEtapa.CargaGratis = etapa.Sum(c => c.Carga.cargagratis);
-                    rowEtapa.CorreioAO = etapa.Sum(c => c.Carga.correioao);
-                    rowEtapa.CorreioLC = etapa.Sum(c => c.Carga.correiolc);
-                    rowEtapa.PesoBruto = etapa.Sum(c => c.Carga.pesobruto ?? 0);
+                    PreencherEtapa(rowEtapa, etapa);
                     ds.dtDetalheCarga.AdddtDetalheCargaRow(rowEtapa);
                 }
             }
@@ -177,30 +190,13 @@ namespace OBVARIX.DAL
             {
                 CargaEmbarcadaAnaliticoDsDTO.dtSomaCargaDiaRow rowDia = ds.dtSomaCargaDia.NewdtSomaCargaDiaRow();
                 rowDia.DataOperacao = dia.Key;
-                rowDia.CargaPaga = dia.Sum(c => c.Carga.cargapaga);
-                rowDia.CargaGratis = dia.Sum(c => c.Carga.cargagratis);
-                rowDia.CorreioAO = dia.Sum(c => c.Carga.correioao);
-                rowDia.CorreioLC = dia.Sum(c => c.Carga.correiolc);
-                rowDia.PesoBruto = dia.Sum(c => c.Carga.pesobruto ?? 0);
+                SomarCargas(rowDia, dia);
                 ds.dtSomaCargaDia.AdddtSomaCargaDiaRow(rowDia);
 
                 foreach (var etapa in dia.GroupBy(c => new { c.Carga.seqvoodia, c.Carga.seqtrecho, c.Carga.seqcombinada }))
                 {
-                    CargaEtapa primeira = etapa.First();
                     CargaEmbarcadaAnaliticoDsDTO.dtSomaCargaEtapaRow rowEtapa = ds.dtSomaCargaEtapa.NewdtSomaCargaEtapaRow();
-                    rowEtapa.SeqVooDia = etapa.Key.seqvoodia;
-                    rowEtapa.SeqTrecho = etapa.Key.seqtrecho;
-                    rowEtapa.SeqCombinada = etapa.Key.seqcombinada;
-                    rowEtapa.DataOperacao = primeira.DataOperacao;
-                    rowEtapa.NumeroVoo = primeira.NumeroVoo;
-                    rowEtapa.Prefixo = primeira.Prefixo;
-                    rowEtapa.Origem = primeira.Origem;
-                    rowEtapa.Destino = primeira.Destino;
-                    rowEtapa.CargaPaga = etapa.Sum(c => c.Carga.cargapaga);
-                    rowEtapa.CargaGratis = etapa.Sum(c => c.Carga.cargagratis);
-                    rowEtapa.CorreioAO = etapa.Sum(c => c.Carga.correioao);
-                    rowEtapa.CorreioLC = etapa.Sum(c => c.Carga.correiolc);
-                    rowEtapa.PesoBruto = etapa.Sum(c => c.Carga.pesobruto ?? 0);
+                    PreencherEtapa(rowEtapa, etapa);
                     ds.dtSomaCargaEtapa.AdddtSomaCargaEtapaRow(rowEtapa);
 
                     foreach (CargaEtapa item in etapa)
