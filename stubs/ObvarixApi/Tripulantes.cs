@@ -10,7 +10,8 @@
 // - pagamento: horas e km sao os das colunas de sig_programacao; HrExtra vai 0; km de reserva e de sobreaviso
 //   (sig_jornada.kmres/kmsav) vao inteiros na coluna diurna; instrucao/cheque = funcao de bordo cuja descricao
 //   comeca por INSTR / CHEC / CHEQ (rota = voo, curso = atividade); tempo de solo = intervalo entre voos seguidos
-//   da mesma jornada, noturno das 18h as 6h, sem parte especial.
+//   da mesma jornada, noturno das 18h as 6h, sem parte especial;
+// - pedido de folga: um so por dia do tripulante (outro pedido no mesmo dia e recusado).
 using System.Globalization;
 using System.Text.Json;
 
@@ -467,6 +468,8 @@ WHERE j.seqtripulante = @p0 AND j.dtjornada >= @p1 AND j.dtjornada < @p2 AND {Fi
         if (!DateTime.TryParseExact((Texto(c, "DtPedido") ?? "").Trim(), new[] { "dd/MM/yyyy", "dd-MM-yyyy", "dd.MM.yyyy", "d/M/yyyy" },
                 CultureInfo.InvariantCulture, DateTimeStyles.None, out var data))
             return Erro("Data do pedido inválida: " + Texto(c, "DtPedido"));
+        if (Linhas("SELECT 1 FROM sig_trippedido WHERE seqtripulante = @p0 AND dtpedido = @p1 AND seqpedido <> @p2", seq, data, id).Any())
+            return Erro("Já existe pedido de folga para o dia " + data.ToString("dd/MM/yyyy") + ".");
 
         if (id != 0)
         {

@@ -320,7 +320,7 @@ namespace OBVARIX.Tests.Tripulantes
                 site.Clicar("btnNovoRegistro");
                 site.Clicar("btnGravar", ("txtData", dia), ("txtObservacao", "SEGUNDO"));
 
-                Assert.NotEqual("Operação realizada com sucesso.", Alerta(site));
+                Assert.Equal("Já existe pedido de folga para o dia " + dia + ".", Alerta(site));
             }
             Assert.Equal(1, Valor<int>("SELECT COUNT(*) FROM sig_trippedido WHERE seqtripulante = {0}", Trip));
         }
