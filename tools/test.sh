@@ -12,6 +12,7 @@ fi
 ja_no_ar=0
 (exec 3<>/dev/tcp/127.0.0.1/8080) 2>/dev/null && ja_no_ar=1
 if ! bash tools/start.sh; then
+  [ "$ja_no_ar" -eq 1 ] || bash tools/stop.sh >/dev/null 2>&1
   echo "0 passed, 1 failed"; exit 1
 fi
 runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
@@ -23,6 +24,8 @@ errors=$(grep -o 'errors="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
 skipped=$(grep -o 'skipped="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
 failed=$(( ${failed:-0} + ${errors:-0} ))
 passed=$(( ${total:-0} - failed - ${skipped:-0} ))
+# Sem o relatório do xunit (o executor caiu) conta como uma falha.
+[ -n "$total" ] || failed=1
 rm -f "$xml"
 [ "$ja_no_ar" -eq 1 ] || bash tools/stop.sh >/dev/null 2>&1
 echo "$passed passed, $failed failed"

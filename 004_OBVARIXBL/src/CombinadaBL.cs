@@ -14,6 +14,7 @@ namespace OBVARIX.BL
         private MovimentoTransitoDAL objMovimentoTransitoDAL;
         private AeroportoDAL objAeroportoDAL;
         private DiarioVooDAL objDiarioVooDAL;
+        private AeronaveDAL objAeronaveDAL;
 
         public CombinadaBL()
         {
@@ -22,6 +23,7 @@ namespace OBVARIX.BL
             objMovimentoTransitoDAL = new MovimentoTransitoDAL();
             objAeroportoDAL = new AeroportoDAL();
             objDiarioVooDAL = new DiarioVooDAL();
+            objAeronaveDAL = new AeronaveDAL();
         }
 
         public IQueryable SelectEtapasCombinadas(int seqVooDia, int seqTrecho)
@@ -61,7 +63,7 @@ namespace OBVARIX.BL
 
         public sig_aeronave SelectAeronave(int seqVooDia, int seqTrecho)
         {
-            return objCombinadaDAL.SelectAeronave(seqVooDia, seqTrecho);
+            return objAeronaveDAL.SelectAeronave(seqVooDia, seqTrecho);
         }
 
         public sig_diariotrecho SelectInformacoesAdicionais(int seqVooDia, int seqTrecho)
@@ -147,6 +149,7 @@ namespace OBVARIX.BL
             objMovimentoTransitoDAL.Dispose();
             objAeroportoDAL.Dispose();
             objDiarioVooDAL.Dispose();
+            objAeronaveDAL.Dispose();
         }
     }
 }

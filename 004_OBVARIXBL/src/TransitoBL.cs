@@ -6,18 +6,22 @@ using System.Linq;
 namespace OBVARIX.BL
 {
     /// <summary>
-    /// Business wrapper over the transit and airport data classes; each instance owns both data
-    /// objects and must be disposed to release them.
+    /// Business wrapper over the transit, airport, aircraft and combined-leg data classes; each instance owns
+    /// these data objects and must be disposed to release them.
     /// </summary>
     public class TransitoBL : IDisposable
     {
         TransitoDAL objTransitoDAL;
         AeroportoDAL objAeroportoDAL;
+        AeronaveDAL objAeronaveDAL;
+        CombinadaDAL objCombinadaDAL;
 
         public TransitoBL()
         {
             this.objTransitoDAL = new TransitoDAL();
             this.objAeroportoDAL = new AeroportoDAL();
+            this.objAeronaveDAL = new AeronaveDAL();
+            this.objCombinadaDAL = new CombinadaDAL();
         }
 
         public IQueryable SelectTransito(int seqVooDia, int seqTrecho, int seqCombinada)
@@ -46,7 +50,7 @@ namespace OBVARIX.BL
 
         public sig_aeronave SelectAeronave(int seqVooDia, int seqTrecho)
         {
-            return objTransitoDAL.SelectAeronave(seqVooDia, seqTrecho);
+            return objAeronaveDAL.SelectAeronave(seqVooDia, seqTrecho);
         }
 
         /// <summary>
@@ -75,7 +79,7 @@ namespace OBVARIX.BL
 
         public sig_aeroporto SelectAeroportoConexao(int seqVooDia, int seqTrecho, int seqCombinada)
         {
-            return objTransitoDAL.SelectAeroportoConexao(seqVooDia, seqTrecho, seqCombinada);
+            return objCombinadaDAL.SelectAeroportoDestino(seqVooDia, seqTrecho, seqCombinada);
         }
 
         public List<sig_aeroporto> SelectAeroportoAll()
@@ -89,12 +93,14 @@ namespace OBVARIX.BL
         }
 
         /// <summary>
-        /// Disposes both data objects in order; if the first throws, the second is not disposed.
+        /// Disposes the data objects in order; if one throws, the following ones are not disposed.
         /// </summary>
         public void Dispose()
         {
             this.objTransitoDAL.Dispose();
             this.objAeroportoDAL.Dispose();
+            this.objAeronaveDAL.Dispose();
+            this.objCombinadaDAL.Dispose();
         }
     }
 }

@@ -21,7 +21,7 @@ namespace OBVARIX.DAL
         /// </summary>
         /// <param name="combinada">Combinada para verificar a capacidade</param>
         /// <returns>Lista de Mensagens referente a capacidade da aeronave, caso passageiros ou cargas tenha sido excedida adiciona-se uma mensagem à lista.</returns>
-        private List<string> VerificarCapacidadeAeronave(sig_diariotrechocomb combinada)
+        internal List<string> VerificarCapacidadeAeronave(sig_diariotrechocomb combinada)
         {
             // Only the passenger counts fall back to 0; a null baggage or cargo figure stays null
             // and makes the cargo sum below null.

@@ -27,6 +27,14 @@ namespace OBVARIX.DAL
             this.dcObvarix = new OBVARIXDataContext();
         }
 
+        /// <summary>
+        /// Construtor sobre o contexto (e a transação) de outra classe, para a verificação de capacidade.
+        /// </summary>
+        internal CombinadaDAL(OBVARIXDataContext dcObvarix)
+        {
+            this.dcObvarix = dcObvarix;
+        }
+
         #region Consultas
 
         /// <summary>
@@ -83,15 +91,6 @@ namespace OBVARIX.DAL
         public sig_aeroporto SelectAeroportoDestino(int seqVooDia, int seqTrecho, int seqCombinada)
         {
             return SelectEtapaCombinada(seqVooDia, seqTrecho, seqCombinada).sig_aeroportoDestino;
-        }
-
-        /// <summary>
-        /// Aeronave que opera o trecho.
-        /// </summary>
-        public sig_aeronave SelectAeronave(int seqVooDia, int seqTrecho)
-        {
-            return dcObvarix.sig_diariotrechos.Where(DT => DT.seqvoodia == seqVooDia && DT.seqtrecho == seqTrecho)
-                                              .Select(DT => DT.sig_aeronave).Single();
         }
 
         #endregion

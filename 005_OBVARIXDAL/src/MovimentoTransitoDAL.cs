@@ -38,30 +38,52 @@ namespace OBVARIX.DAL
         }
 
         /// <summary>
+        /// Combinadas de trechos anteriores do voo ainda a bordo neste trecho, pela mesma regra de
+        /// AtualizarSigDiarioTrecho: o primeiro trecho, a partir do seu, que chega ao destino da
+        /// combinada é este ou um posterior.
+        /// </summary>
+        private List<sig_diariotrechocomb> SelectCombinadasABordo(Int32 seqVooDia, Int32 seqTrecho)
+        {
+            return (from DTC in dcObvarix.sig_diariotrechocombs
+                    where DTC.seqvoodia == seqVooDia && DTC.seqtrecho < seqTrecho &&
+                          (from DT in dcObvarix.sig_diariotrechos
+                           where DT.seqvoodia == DTC.seqvoodia && DT.seqaeropdest == DTC.seqaeropdest &&
+                                 DT.seqtrecho >= DTC.seqtrecho
+                           select DT.seqtrecho).Min() >= seqTrecho
+                    select DTC).ToList();
+        }
+
+        /// <summary>
         /// Uma linha por etapa combinada que embarca neste trecho, na ordem do trecho em que chega ao
         /// destino. Local são os números da própria combinada; trânsito são os das combinadas de
-        /// trechos anteriores do voo com o mesmo destino (ainda a bordo), incluídas as suas cnx.-out.
+        /// trechos anteriores ainda a bordo (SelectCombinadasABordo) com o mesmo destino, incluídas as
+        /// suas cnx.-out. Um destino a bordo sem combinada neste trecho ganha uma linha só de trânsito,
+        /// com as chaves da primeira dessas combinadas.
         /// </summary>
         public List<MovimentoTransitoDTO> SelectEtapasCombinadas(Int32 seqVooDia, Int32 seqTrecho)
         {
-            List<sig_diariotrechocomb> combinadas = dcObvarix.sig_diariotrechocombs.Where(DTC => DTC.seqvoodia == seqVooDia && DTC.seqtrecho <= seqTrecho).ToList();
+            List<sig_diariotrechocomb> combinadas = dcObvarix.sig_diariotrechocombs.Where(DTC => DTC.seqvoodia == seqVooDia && DTC.seqtrecho == seqTrecho).ToList();
+            List<sig_diariotrechocomb> aBordo = SelectCombinadasABordo(seqVooDia, seqTrecho);
             List<sig_diariotrecho> trechos = dcObvarix.sig_diariotrechos.Where(DT => DT.seqvoodia == seqVooDia).ToList();
 
             List<MovimentoTransitoDTO> retorno = new List<MovimentoTransitoDTO>();
 
-            foreach (sig_diariotrechocomb comb in combinadas.Where(DTC => DTC.seqtrecho == seqTrecho))
+            foreach (sig_diariotrechocomb linha in combinadas.Concat(aBordo.Where(A => !combinadas.Any(DTC => DTC.seqaeropdest == A.seqaeropdest))
+                                                                           .GroupBy(A => A.seqaeropdest).Select(G => G.First())))
             {
-                List<sig_diariotrechocomb> transito = combinadas.Where(DTC => DTC.seqtrecho < seqTrecho && DTC.seqaeropdest == comb.seqaeropdest).ToList();
+                List<sig_diariotrechocomb> transito = aBordo.Where(DTC => DTC.seqaeropdest == linha.seqaeropdest).ToList();
+                // Linha só de trânsito: sem números locais.
+                sig_diariotrechocomb comb = linha.seqtrecho == seqTrecho ? linha : new sig_diariotrechocomb();
 
                 retorno.Add(new MovimentoTransitoDTO
                 {
-                    SeqVooDia = comb.seqvoodia,
-                    SeqTrecho = comb.seqtrecho,
-                    SeqCombinada = comb.seqcombinada,
-                    Destino = comb.sig_aeroportoDestino.codiata,
+                    SeqVooDia = linha.seqvoodia,
+                    SeqTrecho = linha.seqtrecho,
+                    SeqCombinada = linha.seqcombinada,
+                    Destino = linha.sig_aeroportoDestino.codiata,
                     // Trecho em que a combinada chega ao destino.
-                    Ordem = trechos.Where(DT => DT.seqaeropdest == comb.seqaeropdest && DT.seqtrecho >= comb.seqtrecho)
-                                   .Select(DT => DT.seqtrecho).DefaultIfEmpty(comb.seqtrecho).Min(),
+                    Ordem = trechos.Where(DT => DT.seqaeropdest == linha.seqaeropdest && DT.seqtrecho >= linha.seqtrecho)
+                                   .Select(DT => DT.seqtrecho).DefaultIfEmpty(linha.seqtrecho).Min(),
 
                     PaxAdtTran = transito.Sum(DTC => DTC.paxeconomica - (DTC.paxchd ?? 0) + (DTC.paxeconomicatran ?? 0) - (DTC.paxchdtran ?? 0)),
                     PaxChdTran = transito.Sum(DTC => (DTC.paxchd ?? 0) + (DTC.paxchdtran ?? 0)),
@@ -112,14 +134,16 @@ namespace OBVARIX.DAL
                                                       where DTCS.seqvoodia == seqVooDia && DTCS.seqtrecho <= seqTrecho
                                                       select DTCS).ToList();
             List<sig_diariotrechocomb> combinadas = dcObvarix.sig_diariotrechocombs.Where(DTC => DTC.seqvoodia == seqVooDia && DTC.seqtrecho <= seqTrecho).ToList();
+            List<sig_diariotrechocomb> aBordo = SelectCombinadasABordo(seqVooDia, seqTrecho);
 
             foreach (MovimentoTransitoDsDTO.dtEtapasCombinadasRow etapa in etapas.dtEtapasCombinadas)
             {
                 decimal seqAeropDest = combinadas.Single(DTC => DTC.seqtrecho == etapa.SeqTrecho && DTC.seqcombinada == etapa.SeqCombinada).seqaeropdest;
-                List<sig_diariotrechocombsecao> secoesLocal = secoes.Where(S => S.seqtrecho == etapa.SeqTrecho && S.seqcombinada == etapa.SeqCombinada).ToList();
-                // Seções das combinadas de trechos anteriores com o mesmo destino (trânsito).
-                List<sig_diariotrechocombsecao> secoesTransito = secoes.Where(S => S.seqtrecho < seqTrecho &&
-                    combinadas.Any(DTC => DTC.seqtrecho == S.seqtrecho && DTC.seqcombinada == S.seqcombinada && DTC.seqaeropdest == seqAeropDest)).ToList();
+                // Linha só de trânsito (chaves de um trecho anterior): sem seções locais.
+                List<sig_diariotrechocombsecao> secoesLocal = secoes.Where(S => S.seqtrecho == seqTrecho && S.seqtrecho == etapa.SeqTrecho && S.seqcombinada == etapa.SeqCombinada).ToList();
+                // Seções das combinadas de trechos anteriores ainda a bordo com o mesmo destino (trânsito).
+                List<sig_diariotrechocombsecao> secoesTransito = secoes.Where(S =>
+                    aBordo.Any(DTC => DTC.seqtrecho == S.seqtrecho && DTC.seqcombinada == S.seqcombinada && DTC.seqaeropdest == seqAeropDest)).ToList();
 
                 foreach (decimal secao in secoesLocal.Concat(secoesTransito).Select(S => S.secao).Distinct().OrderBy(S => S))
                 {
@@ -151,6 +175,7 @@ namespace OBVARIX.DAL
 
                 foreach (var dtctSecao in dcObvarix.sig_diariotrechocombtransecaos
                                                     .Where(DTCTS => DTCTS.seqvoodia == etapa.SeqVooDia &&
+                                                                    DTCTS.seqtrecho == seqTrecho &&
                                                                     DTCTS.seqtrecho == etapa.SeqTrecho &&
                                                                     DTCTS.seqcombinada == etapa.SeqCombinada)
                                                     .OrderBy(DTCTS => DTCTS.secao).ToList())
@@ -221,10 +246,11 @@ namespace OBVARIX.DAL
                 retorno.dtEtapasCombinadas.AdddtEtapasCombinadasRow(dtRow);
 
                 // Runs one query per combined leg, matching transfers on flight day, leg and
-                // combined sequence.
+                // combined sequence. A transit-only row (keys of an earlier leg) gets none.
                 foreach (var dtctTran in dcObvarix.sig_diariotrechocombtrans
                                                     .Where(DTCT => 
                                                                    DTCT.seqvoodia     == mvtDTO.SeqVooDia   &&
+                                                                   DTCT.seqtrecho     == seqTrecho          &&
                                                                    DTCT.seqtrecho     == mvtDTO.SeqTrecho   &&
                                                                    DTCT.seqcombinada  == mvtDTO.SeqCombinada).ToList())
                 {

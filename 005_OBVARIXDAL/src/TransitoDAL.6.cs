@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
 using System.Data.Linq;
 using System.Linq;
 using OBVARIX.DataLinqLayer;
@@ -70,31 +72,59 @@ namespace OBVARIX.DAL
                                               .Select(DT => DT.sig_aeroportoDestino).Single();
         }
 
-        /// <summary>
-        /// Aeroporto de conexão: o destino da etapa combinada.
-        /// </summary>
-        public sig_aeroporto SelectAeroportoConexao(int seqVooDia, int seqTrecho, int seqCombinada)
-        {
-            return dcObvarix.sig_diariotrechocombs.Where(DTC => DTC.seqvoodia == seqVooDia && DTC.seqtrecho == seqTrecho && DTC.seqcombinada == seqCombinada)
-                                                  .Select(DTC => DTC.sig_aeroportoDestino).Single();
-        }
-
-        public sig_aeronave SelectAeronave(int seqVooDia, int seqTrecho)
-        {
-            return dcObvarix.sig_diariotrechos.Where(DT => DT.seqvoodia == seqVooDia && DT.seqtrecho == seqTrecho)
-                                              .Select(DT => DT.sig_aeronave).Single();
-        }
-
         #endregion
 
         #region Gravação
 
         /// <summary>
         /// Grava o trânsito com as suas seções (os passageiros do trânsito são a soma das seções) e
-        /// refaz os totais da combinada, das seções e do trecho.
+        /// refaz os totais da combinada, das seções e do trecho. Tudo numa transação, que só é
+        /// confirmada se a capacidade da aeronave não foi excedida (como em GravarEtapaCombinadaSecoes).
         /// </summary>
-        /// <returns>Lista de mensagens de erro; vazia quando gravou.</returns>
+        /// <returns>Mensagens de capacidade excedida; vazia quando gravou.</returns>
         public List<string> GravarTransitoSecoes(List<sig_diariotrechocombtransecao> listaSecoes, sig_diariotrechocombtran transito)
+        {
+            DbTransaction transaction = null;
+
+            try
+            {
+                dcObvarix.Connection.Open();
+                transaction = dcObvarix.Connection.BeginTransaction();
+                dcObvarix.Transaction = transaction;
+
+                GravarDadosTransito(listaSecoes, transito);
+
+                // A verificação da combinada lê o trecho por este mesmo contexto, dentro da transação.
+                sig_diariotrechocomb combinada = dcObvarix.sig_diariotrechocombs.Single(r =>
+                    r.seqvoodia == transito.seqvoodia && r.seqtrecho == transito.seqtrecho && r.seqcombinada == transito.seqcombinada);
+                List<string> listaMensagens = new CombinadaDAL(dcObvarix).VerificarCapacidadeAeronave(combinada);
+
+                if (listaMensagens.Count == 0)
+                {
+                    transaction.Commit();
+                }
+                else
+                {
+                    transaction.Rollback();
+                }
+
+                return listaMensagens;
+            }
+            catch (Exception ex)
+            {
+                if (transaction != null) { transaction.Rollback(); }
+                throw ex;
+            }
+            finally
+            {
+                if (dcObvarix.Connection.State == ConnectionState.Open)
+                {
+                    dcObvarix.Connection.Close();
+                }
+            }
+        }
+
+        private void GravarDadosTransito(List<sig_diariotrechocombtransecao> listaSecoes, sig_diariotrechocombtran transito)
         {
             transito.paxeconomica = listaSecoes.Sum(s => s.paxadt + s.paxchd);
             transito.paxchd = listaSecoes.Sum(s => s.paxchd);
@@ -138,8 +168,6 @@ namespace OBVARIX.DAL
             dcObvarix.SubmitChanges();
 
             AtualizarTotais(transito);
-
-            return new List<string>();
         }
 
         /// <summary>

@@ -11,7 +11,6 @@
 //   (sig_jornada.kmres/kmsav) vao inteiros na coluna diurna; instrucao/cheque = funcao de bordo cuja descricao
 //   comeca por INSTR / CHEC / CHEQ (rota = voo, curso = atividade); tempo de solo = intervalo entre voos seguidos
 //   da mesma jornada, noturno das 18h as 6h, sem parte especial;
-// - pedido de folga: um so por dia do tripulante (outro pedido no mesmo dia e recusado).
 using System.Globalization;
 using System.Text.Json;
 
@@ -115,6 +114,12 @@ WHERE (seqtripulante IS NULL OR seqtripulante = @p0) AND (dtinicio IS NULL OR dt
         return Ok(new { Mensagens = mensagens, MensagemCliente = "", ErrTexto = "OK" });
     }
 
+    /// <summary>Jornadas do tripulante no mes de inicio (publicadas ou executadas), com a programacao de cada uma.</summary>
+    static (List<Dictionary<string, object>>, ILookup<decimal, Dictionary<string, object>>) JornadasDoMes(int seq, DateTime inicio, bool executada) =>
+        (Linhas($@"SELECT j.* FROM sig_jornada j WHERE j.seqtripulante = @p0 AND j.dtjornada >= @p1 AND j.dtjornada < @p2
+AND {FiltroEstado(executada)} ORDER BY j.dtjornada, j.seqjornada", seq, inicio, inicio.AddMonths(1)),
+         Periodo(seq, inicio, inicio.AddMonths(1).AddDays(-1), executada).ToLookup(l => l.N("seqjornada")));
+
     /// <summary>
     /// Escala do mes: um item por jornada, com horas (modo Hr) ou km (modo Km) somados da programacao.
     /// Estado vem "A" quando a jornada mudou (textojornadaant) e o tripulante ainda nao deu ciencia
@@ -128,9 +133,7 @@ WHERE (seqtripulante IS NULL OR seqtripulante = @p0) AND (dtinicio IS NULL OR dt
         bool executada = (Texto(c, "estado") ?? "").Trim().ToUpper() != "P";
         bool km = (Texto(c, "modo") ?? "").Trim().ToUpper() == "KM";
 
-        var jornadas = Linhas($@"SELECT j.* FROM sig_jornada j WHERE j.seqtripulante = @p0 AND j.dtjornada >= @p1 AND j.dtjornada < @p2
-AND {FiltroEstado(executada)} ORDER BY j.dtjornada, j.seqjornada", seq, inicio, inicio.AddMonths(1));
-        var programacao = Periodo(seq, inicio, inicio.AddMonths(1).AddDays(-1), executada).ToLookup(l => l.N("seqjornada"));
+        var (jornadas, programacao) = JornadasDoMes(seq, inicio, executada);
 
         var escalas = jornadas.Select(j =>
         {
@@ -239,9 +242,7 @@ ORDER BY j.seqtripulante, (j.flgcorrente = 'S') DESC, j.seqjornada DESC", Inteir
         if (Tripulante(seq) == null) return TripulanteNaoEncontrado(seq);
         var inicio = new DateTime(Inteiro(c, "Ano"), Inteiro(c, "Mes"), 1);
         bool executada = (Texto(c, "TipoDados") ?? "").Trim().ToUpper() != "P";
-        var jornadas = Linhas($@"SELECT j.* FROM sig_jornada j WHERE j.seqtripulante = @p0 AND j.dtjornada >= @p1 AND j.dtjornada < @p2
-AND {FiltroEstado(executada)} ORDER BY j.dtjornada, j.seqjornada", seq, inicio, inicio.AddMonths(1));
-        var programacao = Periodo(seq, inicio, inicio.AddMonths(1).AddDays(-1), executada).ToLookup(l => l.N("seqjornada"));
+        var (jornadas, programacao) = JornadasDoMes(seq, inicio, executada);
 
         var diarias = new List<object>();
         foreach (var j in jornadas)
@@ -465,11 +466,9 @@ WHERE j.seqtripulante = @p0 AND j.dtjornada >= @p1 AND j.dtjornada < @p2 AND {Fi
     {
         int seq = Inteiro(c, "SeqTripulante");
         if (Tripulante(seq) == null) return TripulanteNaoEncontrado(seq);
-        if (!DateTime.TryParseExact((Texto(c, "DtPedido") ?? "").Trim(), new[] { "dd/MM/yyyy", "dd-MM-yyyy", "dd.MM.yyyy", "d/M/yyyy" },
+        if (!DateTime.TryParseExact((Texto(c, "DtPedido") ?? "").Trim(), "dd/MM/yyyy",
                 CultureInfo.InvariantCulture, DateTimeStyles.None, out var data))
             return Erro("Data do pedido inválida: " + Texto(c, "DtPedido"));
-        if (Linhas("SELECT 1 FROM sig_trippedido WHERE seqtripulante = @p0 AND dtpedido = @p1 AND seqpedido <> @p2", seq, data, id).Any())
-            return Erro("Já existe pedido de folga para o dia " + data.ToString("dd/MM/yyyy") + ".");
 
         if (id != 0)
         {

@@ -215,7 +215,6 @@ class Session
                         if (r.Pos < d.Length && r.B() == 1) { r.B(); r.Str(r.B()); Begin(o); }
                         break;
                     }
-                case 9: tx?.Save(r.Str(r.B())); break;
                 default: o.Error(3902, "Transaction request not supported."); o.Done(0xFD, 0x02, 0, 0); return;
             }
         }
@@ -444,13 +443,6 @@ class R
                     for (int i = 0; i < Math.Min(b.Length, 12); i++) w[i / 4] |= b[i] << (8 * (i % 4));
                     return (new decimal(w[0], w[1], w[2], !pos, scale), NpgsqlDbType.Numeric);
                 }
-            case 0x6E: case 0x3C: case 0x7A:
-                {
-                    int len = type == 0x6E ? B() : type == 0x3C ? 8 : 4;
-                    if (type == 0x6E) { len = B(); if (len == 0) return (null, NpgsqlDbType.Numeric); }
-                    long v = len == 4 ? I32() : ((long)I32() << 32) | (uint)I32();
-                    return (v / 10000m, NpgsqlDbType.Numeric);
-                }
             case 0x6F: case 0x3D: case 0x3A:
                 {
                     int len = type == 0x6F ? B() : type == 0x3D ? 8 : 4;
@@ -458,19 +450,6 @@ class R
                     if (len == 4) { int dd = U16(), mi = U16(); return (new DateTime(1900, 1, 1).AddDays(dd).AddMinutes(mi), NpgsqlDbType.Timestamp); }
                     int days = I32(), ticks = I32();
                     return (SqlDate(days, ticks), NpgsqlDbType.Timestamp);
-                }
-            case 0x28: case 0x29: case 0x2A: case 0x2B:
-                {
-                    int scale = type == 0x28 ? 0 : B();
-                    int len = B();
-                    if (len == 0) return (null, NpgsqlDbType.Timestamp);
-                    var b = Take(len);
-                    int tlen = type == 0x28 ? 0 : scale <= 2 ? 3 : scale <= 4 ? 4 : 5;
-                    long t = 0; for (int i = tlen - 1; i >= 0; i--) t = t << 8 | b[i];
-                    for (int i = scale; i < 7; i++) t *= 10;
-                    int day = b[tlen] | b[tlen + 1] << 8 | b[tlen + 2] << 16;
-                    if (type == 0x29) return (new TimeSpan(t), NpgsqlDbType.Time);
-                    return (new DateTime(1, 1, 1).AddDays(type == 0x28 ? (b[0] | b[1] << 8 | b[2] << 16) : day).AddTicks(t), type == 0x28 ? NpgsqlDbType.Date : NpgsqlDbType.Timestamp);
                 }
             case 0xE7: case 0xEF: case 0xA7: case 0xAF:
                 {
@@ -494,11 +473,6 @@ class R
                     var raw = Take(len);
                     if (type == 0x22) return (raw, NpgsqlDbType.Bytea);
                     return (Clean(type == 0x63 ? Encoding.Unicode.GetString(raw) : Encoding.Latin1.GetString(raw)), NpgsqlDbType.Text);
-                }
-            case 0x24:
-                {
-                    B(); int len = B();
-                    return len == 0 ? (null, NpgsqlDbType.Uuid) : (new Guid(Take(16)), NpgsqlDbType.Uuid);
                 }
             default: throw new NotSupportedException("tipo TDS de parâmetro não suportado: 0x" + type.ToString("X2"));
         }

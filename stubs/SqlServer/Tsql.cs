@@ -290,11 +290,11 @@ static class Tsql
                 limits.Push((depth, n));
                 continue;
             }
-            if ((t.Is("CONVERT") || t.Is("CAST") || t.Is("TRY_CONVERT") || t.Is("TRY_CAST")) && i + 1 < ts.Count && ts[i + 1].Op("("))
+            if ((t.Is("CONVERT") || t.Is("CAST")) && i + 1 < ts.Count && ts[i + 1].Op("("))
             {
                 int c = Close(ts, i + 1);
                 List<Tok> type, expr;
-                if (t.Is("CONVERT") || t.Is("TRY_CONVERT"))
+                if (t.Is("CONVERT"))
                 {
                     var a = Args(ts, i + 2, c);
                     type = a[0]; expr = a[1];
@@ -316,9 +316,9 @@ static class Tsql
                 o.Add(new Tok('o', ")"));
                 i = c; continue;
             }
-            if ((t.Is("DATEPART") || t.Is("DATEDIFF") || t.Is("DATEADD") || t.Is("DATENAME")) && i + 2 < ts.Count && ts[i + 1].Op("(") && ts[i + 2].k == 'w')
+            if ((t.Is("DATEPART") || t.Is("DATEDIFF") || t.Is("DATEADD")) && i + 2 < ts.Count && ts[i + 1].Op("(") && ts[i + 2].k == 'w')
             {
-                o.Add(new Tok('w', t.t.ToUpperInvariant() == "DATENAME" ? "DATEPART" : t.t)); o.Add(ts[i + 1]); depth++;
+                o.Add(new Tok('w', t.t)); o.Add(ts[i + 1]); depth++;
                 o.Add(new Tok('s', "'" + ts[i + 2].t.ToLowerInvariant() + "'"));
                 i += 2; continue;
             }

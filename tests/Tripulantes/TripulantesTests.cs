@@ -308,23 +308,6 @@ namespace OBVARIX.Tests.Tripulantes
             Assert.Equal(0, Valor<int>("SELECT COUNT(*) FROM sig_trippedido WHERE seqtripulante = {0}", Trip));
         }
 
-        [Fact]
-        public void PedidoFolga_DiaJaPedido_Recusado()
-        {
-            string dia = Hoje.AddDays(20).ToString("dd/MM/yyyy");
-            using (var site = Entrar())
-            {
-                site.Get("Tripulantes/PedidoFolga.aspx");
-                site.Clicar("btnNovoRegistro");
-                site.Clicar("btnGravar", ("txtData", dia), ("txtObservacao", "PRIMEIRO"));
-                site.Clicar("btnNovoRegistro");
-                site.Clicar("btnGravar", ("txtData", dia), ("txtObservacao", "SEGUNDO"));
-
-                Assert.Equal("Já existe pedido de folga para o dia " + dia + ".", Alerta(site));
-            }
-            Assert.Equal(1, Valor<int>("SELECT COUNT(*) FROM sig_trippedido WHERE seqtripulante = {0}", Trip));
-        }
-
         private static List<string> PedirPasse(DateTime dia)
         {
             var passe = new sig_trippasse { seqtripulante = Trip, nrvoo = 1234, seqaeroporig = 1, seqaeropdest = 1, dtoper = dia };

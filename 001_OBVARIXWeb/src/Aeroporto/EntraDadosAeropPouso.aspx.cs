@@ -166,12 +166,6 @@ namespace OBVARIX.Web.Aeroporto
                 listaErros.Add("Preencha o campo combustível de decolagem com um valor válido, por favor!");
             }
 
-            // Justificativa e observação, como na decolagem (sem elas o trecho as perdia ao gravar).
-            if (ddlJustificativa.SelectedIndex > 0)
-                objPousoDTO.IdJustifInternaTraf = ddlJustificativa.SelectedValue;
-            if (txtObservacao.Text.Trim().Length > 0)
-                objPousoDTO.ObservacaoTraf = txtObservacao.Text.Trim();
-
             if (listaErros.Count > 0)
             {
                 MostrarMensagemErro(listaErros);

@@ -875,7 +875,7 @@ namespace OBVARIX.Web.Funcionarios
         {
             var listCargos = objTurmasBL.SelectCargoAll();
             ddlCargo.DataTextField = "codcargo";
-            ddlCargo.DataValueField = "descrcargo";
+            ddlCargo.DataValueField = "codcargo";
             ddlCargo.DataSource = listCargos;
             ddlCargo.DataBind();
             ddlCargo.Items.Insert(0, string.Empty);
