@@ -1,8 +1,8 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Text;
 using OBVARIX.Tests.Site;
+using static OBVARIX.Tests.Site.Comum;
 using Xunit;
 
 namespace OBVARIX.Tests.Aeroporto
@@ -33,15 +33,12 @@ namespace OBVARIX.Tests.Aeroporto
             Assert.Equal("/Aeroporto/" + pagina, site.Caminho);
         }
 
-        /// <summary>Texto do e-mail (gravado pelo servidor de correio de tools/start.sh em .run/mail/new) cujo assunto é o dado.</summary>
-        private static string Correio(string assunto)
+        private readonly DateTime inicio = DateTime.Now.AddSeconds(-1);
+
+        /// <summary>Texto do e-mail gravado desde o início do teste cujo assunto é o dado.</summary>
+        private string Correio(string assunto)
         {
-            DirectoryInfo pasta = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (pasta != null && !Directory.Exists(Path.Combine(pasta.FullName, ".run", "mail", "new")))
-                pasta = pasta.Parent;
-            Assert.NotNull(pasta);
-            return Directory.GetFiles(Path.Combine(pasta.FullName, ".run", "mail", "new"))
-                .Select(File.ReadAllText).FirstOrDefault(t => t.Contains("Subject: " + assunto));
+            return Comum.Correio(inicio).FirstOrDefault(t => t.Contains("Subject: " + assunto));
         }
 
         private static (string id, string valor)[] Horario(string campo, DateTime data)
@@ -66,7 +63,7 @@ namespace OBVARIX.Tests.Aeroporto
                 site.Clicar("btnGravar", campos);
 
                 Assert.Contains("Operação realizada com sucesso![+e-mail]", site.Html);
-                Assert.Equal(voo.Dia.AddHours(10).AddMinutes(20), DadosAeroporto.Consultar<DateTime?>("SELECT decolagem FROM sig_diariotrecho WHERE seqvoodia = {0}", voo.SeqVooDia));
+                Assert.Equal(voo.Dia.AddHours(10).AddMinutes(20), Consultar<DateTime?>("SELECT decolagem FROM sig_diariotrecho WHERE seqvoodia = {0}", voo.SeqVooDia));
                 string mensagem = Correio("MSG_MVT_PR-AER_" + voo.Dia.ToString("ddMMyyyy") + "_CGH_AEX_AERT");
                 Assert.Contains("MVT DEP", mensagem);
                 Assert.Contains("AD1010/1020 EA1105 AEX", mensagem);
@@ -86,7 +83,7 @@ namespace OBVARIX.Tests.Aeroporto
                 site.Clicar("btnGravar", campos);
 
                 Assert.Contains("deve ser menor do que a data da decolagem", site.Html);
-                Assert.Null(DadosAeroporto.Consultar<DateTime?>("SELECT decolagem FROM sig_diariotrecho WHERE seqvoodia = {0}", voo.SeqVooDia));
+                Assert.Null(Consultar<DateTime?>("SELECT decolagem FROM sig_diariotrecho WHERE seqvoodia = {0}", voo.SeqVooDia));
             }
         }
 
@@ -94,7 +91,7 @@ namespace OBVARIX.Tests.Aeroporto
         public void Pouso_GravaPousoECorteCorrigindoADecolagemEEnviaMvtArr()
         {
             var voo = DadosAeroporto.NovoVoo();
-            DadosAeroporto.Executar("UPDATE sig_diariotrecho SET observacaotraf = 'OBS DA DECOLAGEM' WHERE seqvoodia = {0}", voo.SeqVooDia);
+            Executar("UPDATE sig_diariotrecho SET observacaotraf = 'OBS DA DECOLAGEM' WHERE seqvoodia = {0}", voo.SeqVooDia);
             using (var site = Entrar())
             {
                 Abrir(site, "EntraDadosAeropPouso.aspx", voo);
@@ -105,10 +102,10 @@ namespace OBVARIX.Tests.Aeroporto
                 site.Clicar("btnGravar", campos);
 
                 Assert.Contains("Operação realizada com sucesso![+e-mail]", site.Html);
-                Assert.Equal(voo.Dia.AddHours(10).AddMinutes(15), DadosAeroporto.Consultar<DateTime?>("SELECT decolagem FROM sig_diariotrecho WHERE seqvoodia = {0}", voo.SeqVooDia));
-                Assert.Equal(voo.Dia.AddHours(11).AddMinutes(15), DadosAeroporto.Consultar<DateTime?>("SELECT cortemotor FROM sig_diariotrecho WHERE seqvoodia = {0}", voo.SeqVooDia));
+                Assert.Equal(voo.Dia.AddHours(10).AddMinutes(15), Consultar<DateTime?>("SELECT decolagem FROM sig_diariotrecho WHERE seqvoodia = {0}", voo.SeqVooDia));
+                Assert.Equal(voo.Dia.AddHours(11).AddMinutes(15), Consultar<DateTime?>("SELECT cortemotor FROM sig_diariotrecho WHERE seqvoodia = {0}", voo.SeqVooDia));
                 // A observação mostrada na página continua gravada.
-                Assert.Equal("OBS DA DECOLAGEM", DadosAeroporto.Consultar<string>("SELECT observacaotraf FROM sig_diariotrecho WHERE seqvoodia = {0}", voo.SeqVooDia));
+                Assert.Equal("OBS DA DECOLAGEM", Consultar<string>("SELECT observacaotraf FROM sig_diariotrecho WHERE seqvoodia = {0}", voo.SeqVooDia));
                 Assert.Contains("AA1110/1115", Correio("MSG_MVT_PR-AER_" + voo.Dia.ToString("ddMMyyyy") + "_CGH_AEX_AERT"));
             }
         }
@@ -127,7 +124,7 @@ namespace OBVARIX.Tests.Aeroporto
                 site.Clicar("btnGravar", campos);
 
                 Assert.Contains("deve ser maior do que a data do pouso", site.Html);
-                Assert.Null(DadosAeroporto.Consultar<DateTime?>("SELECT pouso FROM sig_diariotrecho WHERE seqvoodia = {0}", voo.SeqVooDia));
+                Assert.Null(Consultar<DateTime?>("SELECT pouso FROM sig_diariotrecho WHERE seqvoodia = {0}", voo.SeqVooDia));
             }
         }
 
@@ -142,8 +139,8 @@ namespace OBVARIX.Tests.Aeroporto
                 site.Clicar("btnGravar", ("tpSecaoPax1$secaoPaxDadosAeropDecol$txtPaxAdt", "50"), ("tpSecaoPax2$secaoPaxDadosAeropDecol$txtPaxChd", "4"), ("txtPorao1", "900"));
 
                 Assert.Contains("Operação realizada com sucesso.", site.Html);
-                Assert.Equal(54m, DadosAeroporto.Consultar<decimal>("SELECT SUM(paxadt + paxchd) FROM sig_diariotrechodispatchsecao WHERE seqvoodia = {0}", voo.SeqVooDia));
-                Assert.Equal(900m, DadosAeroporto.Consultar<decimal>("SELECT porao1 FROM sig_diariotrechodispatchporao WHERE seqvoodia = {0}", voo.SeqVooDia));
+                Assert.Equal(54m, Consultar<decimal>("SELECT SUM(paxadt + paxchd) FROM sig_diariotrechodispatchsecao WHERE seqvoodia = {0}", voo.SeqVooDia));
+                Assert.Equal(900m, Consultar<decimal>("SELECT porao1 FROM sig_diariotrechodispatchporao WHERE seqvoodia = {0}", voo.SeqVooDia));
             }
         }
 
@@ -158,8 +155,8 @@ namespace OBVARIX.Tests.Aeroporto
                 site.Clicar("btnGravar", ("tpSecaoPax1$secaoPaxDadosAeropDecol$txtPaxAdt", "60"), ("tpSecaoPax2$secaoPaxDadosAeropDecol$txtPaxAdt", "50"), ("txtPorao1", "900"));
 
                 Assert.Contains("A capacidade de passageiros foi excedida. Capacidade Máxima: 100", site.Html);
-                Assert.Equal(0, DadosAeroporto.Consultar<int>("SELECT COUNT(*) FROM sig_diariotrechodispatchsecao WHERE seqvoodia = {0}", voo.SeqVooDia));
-                Assert.Equal(0, DadosAeroporto.Consultar<int>("SELECT COUNT(*) FROM sig_diariotrechodispatchporao WHERE seqvoodia = {0}", voo.SeqVooDia));
+                Assert.Equal(0, Consultar<int>("SELECT COUNT(*) FROM sig_diariotrechodispatchsecao WHERE seqvoodia = {0}", voo.SeqVooDia));
+                Assert.Equal(0, Consultar<int>("SELECT COUNT(*) FROM sig_diariotrechodispatchporao WHERE seqvoodia = {0}", voo.SeqVooDia));
             }
         }
 
@@ -179,9 +176,9 @@ namespace OBVARIX.Tests.Aeroporto
                     ("txtBagLivrePesoLocal", "300"), ("txtCargaPagaPesoLocal", "200"), ("txtPorao1", "400"), ("txtPorao2", "100"), ("txtAgente", "JOSE"));
 
                 Assert.Contains("Operação realizada com sucesso.", site.Html);
-                Assert.Equal(32m, DadosAeroporto.Consultar<decimal>("SELECT paxeconomica FROM sig_diariotrechocomb WHERE seqvoodia = {0}", voo.SeqVooDia));
-                Assert.Equal(100m, DadosAeroporto.Consultar<decimal>("SELECT porao2 FROM sig_diariotrechocomb WHERE seqvoodia = {0}", voo.SeqVooDia));
-                Assert.Equal("JOSE", DadosAeroporto.Consultar<string>("SELECT agente FROM sig_diariotrecho WHERE seqvoodia = {0}", voo.SeqVooDia));
+                Assert.Equal(32m, Consultar<decimal>("SELECT paxeconomica FROM sig_diariotrechocomb WHERE seqvoodia = {0}", voo.SeqVooDia));
+                Assert.Equal(100m, Consultar<decimal>("SELECT porao2 FROM sig_diariotrechocomb WHERE seqvoodia = {0}", voo.SeqVooDia));
+                Assert.Equal("JOSE", Consultar<string>("SELECT agente FROM sig_diariotrecho WHERE seqvoodia = {0}", voo.SeqVooDia));
             }
         }
 
@@ -201,7 +198,7 @@ namespace OBVARIX.Tests.Aeroporto
                     ("tpSecaoPax1$secaoPaxCombinada$txtPaxCsReservados", csReservados), ("txtBagLivrePesoLocal", "500"), ("txtPorao1", porao1), ("txtPorao2", "100"));
 
                 Assert.Contains(erro, site.Html);
-                Assert.Equal(0m, DadosAeroporto.Consultar<decimal>("SELECT paxeconomica FROM sig_diariotrechocomb WHERE seqvoodia = {0}", voo.SeqVooDia));
+                Assert.Equal(0m, Consultar<decimal>("SELECT paxeconomica FROM sig_diariotrechocomb WHERE seqvoodia = {0}", voo.SeqVooDia));
             }
         }
 
@@ -220,15 +217,15 @@ namespace OBVARIX.Tests.Aeroporto
                 site.Clicar("btnGravar", ("ddlAeropDestino", "1"), ("txtVoo", "1234"), ("tpSecaoPax1$secaoPaxTransito$txtPaxAdt", "10"),
                     ("tpSecaoPax1$secaoPaxTransito$txtPaxChd", "1"), ("txtBagLivrePeso", "100"), ("txtPorao1", "60"), ("txtPorao2", "40"));
                 Assert.Contains("Operação realizada com sucesso.", site.Html);
-                Assert.Equal(11m, DadosAeroporto.Consultar<decimal>(sql, voo.SeqVooDia));
+                Assert.Equal(11m, Consultar<decimal>(sql, voo.SeqVooDia));
 
                 site.PostBack("ctl00$cphConteudoPagina$gvTransito", "Destino$0");
                 site.Clicar("btnGravar", ("tpSecaoPax1$secaoPaxTransito$txtPaxAdt", "12"));
-                Assert.Equal(13m, DadosAeroporto.Consultar<decimal>(sql, voo.SeqVooDia));
+                Assert.Equal(13m, Consultar<decimal>(sql, voo.SeqVooDia));
 
                 site.PostBack("ctl00$cphConteudoPagina$gvTransito", "Destino$0");
                 site.Clicar("btnExcluir");
-                Assert.Equal(0, DadosAeroporto.Consultar<int>("SELECT COUNT(*) FROM sig_diariotrechocombtran WHERE seqvoodia = {0}", voo.SeqVooDia));
+                Assert.Equal(0, Consultar<int>("SELECT COUNT(*) FROM sig_diariotrechocombtran WHERE seqvoodia = {0}", voo.SeqVooDia));
             }
         }
 
@@ -239,7 +236,7 @@ namespace OBVARIX.Tests.Aeroporto
         {
             var voo = DadosAeroporto.NovoVoo(4322);
             DadosAeroporto.NovaCombinada(voo);
-            DadosAeroporto.Executar("INSERT INTO sig_diariotrechocombtran (seqvoodia, seqtrecho, seqcombinada, seqaeropdest, paxprimeira, paxeconomica, paxespecial, paxturismo, paxgratis, "
+            Executar("INSERT INTO sig_diariotrechocombtran (seqvoodia, seqtrecho, seqcombinada, seqaeropdest, paxprimeira, paxeconomica, paxespecial, paxturismo, paxgratis, "
                 + "baglivre, bagexcesso, cargapaga, cargagratis, correioao, correiolc, nrvoo) VALUES ({0}, 1, 1, 1, 0, 7, 0, 0, 0, 70, 0, 0, 0, 0, 0, 1234)", voo.SeqVooDia);
             using (var site = Entrar())
             {
@@ -270,8 +267,8 @@ namespace OBVARIX.Tests.Aeroporto
                 site.Clicar("btnConfirmarImportacao");
 
                 Assert.Contains("Operação realizada com sucesso.", site.Html);
-                Assert.Equal(140m, DadosAeroporto.Consultar<decimal>("SELECT baglivre FROM sig_diariotrechocomb WHERE seqvoodia = {0}", voo.SeqVooDia));
-                Assert.Equal(18m, DadosAeroporto.Consultar<decimal>("SELECT paxadt FROM sig_diariotrechocombsecao WHERE seqvoodia = {0} AND secao = 1", voo.SeqVooDia));
+                Assert.Equal(140m, Consultar<decimal>("SELECT baglivre FROM sig_diariotrechocomb WHERE seqvoodia = {0}", voo.SeqVooDia));
+                Assert.Equal(18m, Consultar<decimal>("SELECT paxadt FROM sig_diariotrechocombsecao WHERE seqvoodia = {0} AND secao = 1", voo.SeqVooDia));
             }
         }
 
@@ -280,7 +277,7 @@ namespace OBVARIX.Tests.Aeroporto
         {
             var voo = DadosAeroporto.NovoVoo(4323);
             DadosAeroporto.NovaCombinada(voo);
-            DadosAeroporto.Executar("INSERT INTO sig_diariotrechocombcarga (seqvoodia, seqtrecho, seqcombinada, iduld, cargapaga, cargagratis, correioao, correiolc, pesobruto) "
+            Executar("INSERT INTO sig_diariotrechocombcarga (seqvoodia, seqtrecho, seqcombinada, iduld, cargapaga, cargagratis, correioao, correiolc, pesobruto) "
                 + "VALUES ({0}, 1, 1, 'BULK', 350, 20, 5, 3, 380)", voo.SeqVooDia);
             using (var site = Entrar())
             {
@@ -301,7 +298,7 @@ namespace OBVARIX.Tests.Aeroporto
         public void DocumentosAeroportos_DownloadGravaAAuditoria()
         {
             string nome = "doc_" + DateTime.Now.Ticks + ".pdf";
-            DadosAeroporto.Executar("INSERT INTO sig_arquivo (nomearquivo, seqarquivogrupo, dtarquivo, arquivo, flgobrigatorio, seqaeroporto) VALUES ({0}, 2, {1}, {2}, 'S', 1)",
+            Executar("INSERT INTO sig_arquivo (nomearquivo, seqarquivogrupo, dtarquivo, arquivo, flgobrigatorio, seqaeroporto) VALUES ({0}, 2, {1}, {2}, 'S', 1)",
                 nome, DateTime.Now, Encoding.ASCII.GetBytes("%PDF-1.4 teste"));
             using (var site = Entrar())
             {
@@ -313,7 +310,7 @@ namespace OBVARIX.Tests.Aeroporto
                 site.PostBack(linha, "");
 
                 Assert.Equal("%PDF-1.4 teste", site.Html);
-                Assert.Equal(1, DadosAeroporto.Consultar<int>("SELECT COUNT(*) FROM sig_auditoriadoc WHERE nomearquivo = {0} AND dominio = 'Aeroporto' AND sequsuario = 1", nome));
+                Assert.Equal(1, Consultar<int>("SELECT COUNT(*) FROM sig_auditoriadoc WHERE nomearquivo = {0} AND dominio = 'Aeroporto' AND sequsuario = 1", nome));
             }
         }
 
@@ -321,9 +318,9 @@ namespace OBVARIX.Tests.Aeroporto
         public void GraficoBalanceamento_EnvelopesEPontosDoTrecho()
         {
             var voo = DadosAeroporto.NovoVoo();
-            DadosAeroporto.Executar("DELETE FROM sig_aeronaveenvelope WHERE prefixo = 'PR-AER'");
-            DadosAeroporto.Executar("INSERT INTO sig_aeronaveenvelope (prefixo, envelope, ordem, valorcg, peso) VALUES ('PR-AER', 'DEC', 1, 20, 15000), ('PR-AER', 'DEC', 2, 35, 20000)");
-            DadosAeroporto.Executar("INSERT INTO sig_diariotrechodispatchpasseiocg (seqvoodia, seqtrecho, numedicao, ordem, peso, valorcg) VALUES ({0}, 1, '01', 1, 16000, 25)", voo.SeqVooDia);
+            Executar("DELETE FROM sig_aeronaveenvelope WHERE prefixo = 'PR-AER'");
+            Executar("INSERT INTO sig_aeronaveenvelope (prefixo, envelope, ordem, valorcg, peso) VALUES ('PR-AER', 'DEC', 1, 20, 15000), ('PR-AER', 'DEC', 2, 35, 20000)");
+            Executar("INSERT INTO sig_diariotrechodispatchpasseiocg (seqvoodia, seqtrecho, numedicao, ordem, peso, valorcg) VALUES ({0}, 1, '01', 1, 16000, 25)", voo.SeqVooDia);
             using (var site = new SiteClient())
             {
                 site.Get("Aeroporto/GraficoBalanceamento.aspx?prefixo=PR-AER&seqvoodia=" + voo.SeqVooDia + "&seqtrecho=1&numedicao=01");

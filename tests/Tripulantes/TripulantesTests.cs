@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using OBVARIX.BL;
 using OBVARIX.DataLinqLayer;
 using OBVARIX.Tests.Site;
+using static OBVARIX.Tests.Site.Comum;
 using Xunit;
 
 namespace OBVARIX.Tests.Tripulantes
@@ -25,18 +25,18 @@ namespace OBVARIX.Tests.Tripulantes
         public TripulantesTests()
         {
             Apagar();
-            Sql(@"INSERT INTO sig_cargo (codcargo, descrcargo, ordem, flgtecnico) VALUES ('TST9', 'CARGO TESTE', 99, 'S')");
-            Sql(@"INSERT INTO sig_tripulante (seqtripulante, nomeguerra, nome, sexo, dtadmissao, email, senha, flgaltera, codpais)
-                  VALUES ({0}, {1}, 'TRIPULANTE TESTE', 'F', '2000-01-01', 'triptest@obvarix.local', 'P`Y]WHZCKCJHNHRMQMUM', 'N', 'BR')", Trip, Guerra);
-            Sql(@"INSERT INTO sig_tripcargo (seqtripulante, codcargo, dtinicio) VALUES ({0}, 'TST9', '2000-01-01')", Trip);
-            Sql(@"INSERT INTO sig_frota (seqfrota, codfrota, velocmedia, capac_pax, capac_carga, combustivel, capac_pax_max, corfrota, qtdacftmnt, codfrotaiata, flgfrotaempresa, codfrotaicao, flgjato)
+            Executar(@"INSERT INTO sig_cargo (codcargo, descrcargo, ordem, flgtecnico) VALUES ('TST9', 'CARGO TESTE', 99, 'S')");
+            Executar(@"INSERT INTO sig_tripulante (seqtripulante, nomeguerra, nome, sexo, dtadmissao, email, senha, flgaltera, codpais)
+                  VALUES ({0}, {1}, 'TRIPULANTE TESTE', 'F', '2000-01-01', 'triptest@obvarix.local', {2}, 'N', 'BR')", Trip, Guerra, SenhaInicial);
+            Executar(@"INSERT INTO sig_tripcargo (seqtripulante, codcargo, dtinicio) VALUES ({0}, 'TST9', '2000-01-01')", Trip);
+            Executar(@"INSERT INTO sig_frota (seqfrota, codfrota, velocmedia, capac_pax, capac_carga, combustivel, capac_pax_max, corfrota, qtdacftmnt, codfrotaiata, flgfrotaempresa, codfrotaicao, flgjato)
                   VALUES (992, 'TS9', 0, 10, 0, 0, 10, 0, 0, 'TS9', 'S', 'TS9', 'S')");
-            Sql(@"INSERT INTO sig_escdiariovoo (seqvoodiaesc, siglaempresa, nrvoo, dtoper, tipovoo, statusvoo, flggersistema) VALUES ({0}, 'OBX', 9901, {1}, 'R', 'N', 'N')", VooEsc, Hoje);
-            Sql(@"INSERT INTO sig_escdiariotrecho (seqvoodiaesc, seqtrecho, seqfrota, seqaeroporig, seqaeropdest, partidaprev, chegadaprev, flgcancelado)
+            Executar(@"INSERT INTO sig_escdiariovoo (seqvoodiaesc, siglaempresa, nrvoo, dtoper, tipovoo, statusvoo, flggersistema) VALUES ({0}, 'OBX', 9901, {1}, 'R', 'N', 'N')", VooEsc, Hoje);
+            Executar(@"INSERT INTO sig_escdiariotrecho (seqvoodiaesc, seqtrecho, seqfrota, seqaeroporig, seqaeropdest, partidaprev, chegadaprev, flgcancelado)
                   VALUES ({0}, 1, 992, 1, 1, {1}, {2}, 'N')", VooEsc, Hoje.AddHours(10), Hoje.AddHours(12));
-            Sql(@"INSERT INTO sig_jornada (seqjornada, seqtripulante, dtjornada, flgcorrente, textojornada, textojornadaant, kmsav, kmres, kmvoo, flgestado, dthrapresentacao, dthrcorte, observacao)
+            Executar(@"INSERT INTO sig_jornada (seqjornada, seqtripulante, dtjornada, flgcorrente, textojornada, textojornadaant, kmsav, kmres, kmvoo, flgestado, dthrapresentacao, dthrcorte, observacao)
                   VALUES ({0}, {1}, {2}, 'S', 'TST 9901', 'ANTIGA', 0, 0, 500, 'P', {3}, {4}, 'OBS TESTE')", Jornada, Trip, Hoje, Hoje.AddHours(9), Hoje.AddHours(13));
-            Sql(@"INSERT INTO sig_programacao (seqjornada, seqprogramacao, flgtipo, seqvoodiaesc, seqtrecho, funcao, dthrinicio, dthrfim, kmnormal, kmdiurna, kmnoturna, kmespdiurna, kmespnoturna,
+            Executar(@"INSERT INTO sig_programacao (seqjornada, seqprogramacao, flgtipo, seqvoodiaesc, seqtrecho, funcao, dthrinicio, dthrfim, kmnormal, kmdiurna, kmnoturna, kmespdiurna, kmespnoturna,
                   hrdiurna, hrnoturna, kmdiurnaexec, hrdiurnaexec, codcargo) VALUES ({0}, 1, 'V', {1}, 1, 'C', {2}, {3}, 0, 500, 0, 0, 0, 2, 0, 500, 2, 'TST9')",
                 Jornada, VooEsc, Hoje.AddHours(10), Hoje.AddHours(12));
         }
@@ -45,33 +45,21 @@ namespace OBVARIX.Tests.Tripulantes
 
         private static void Apagar()
         {
-            Sql("DELETE FROM sig_auditoriadoc WHERE sequsuario = {0} AND dominio = 'Tripulantes'", Trip);
-            Sql("DELETE FROM sig_arquivo WHERE seqarquivogrupo = 9901");
-            Sql("DELETE FROM sig_arquivogrupo WHERE seqarquivogrupo = 9901");
-            Sql("DELETE FROM sig_trippasse WHERE seqtripulante = {0}", Trip);
-            Sql("DELETE FROM sig_trippedido WHERE seqtripulante = {0}", Trip);
-            Sql("DELETE FROM sig_programacao WHERE seqjornada IN ({0}, {1})", Jornada, Jornada + 1);
-            Sql("DELETE FROM sig_jornada WHERE seqtripulante = {0}", Trip);
-            Sql("DELETE FROM sig_escdiariotrecho WHERE seqvoodiaesc = {0}", VooEsc);
-            Sql("DELETE FROM sig_escdiariovoo WHERE seqvoodiaesc = {0}", VooEsc);
-            Sql("DELETE FROM sig_atividade WHERE seqatividade = 9901");
-            Sql("DELETE FROM api_acr WHERE prefixo = 'TST99'");
-            Sql("DELETE FROM sig_tripcargo WHERE seqtripulante = {0}", Trip);
-            Sql("DELETE FROM sig_tripulante WHERE seqtripulante = {0}", Trip);
-            Sql("DELETE FROM sig_cargo WHERE codcargo = 'TST9'");
-            Sql("DELETE FROM sig_frota WHERE seqfrota = 992");
-        }
-
-        private static int Sql(string comando, params object[] valores)
-        {
-            using (var dc = new OBVARIXDataContext())
-                return dc.ExecuteCommand(comando, valores);
-        }
-
-        private static T Valor<T>(string consulta, params object[] valores)
-        {
-            using (var dc = new OBVARIXDataContext())
-                return dc.ExecuteQuery<T>(consulta, valores).FirstOrDefault();
+            Executar("DELETE FROM sig_auditoriadoc WHERE sequsuario = {0} AND dominio = 'Tripulantes'", Trip);
+            Executar("DELETE FROM sig_arquivo WHERE seqarquivogrupo = 9901");
+            Executar("DELETE FROM sig_arquivogrupo WHERE seqarquivogrupo = 9901");
+            Executar("DELETE FROM sig_trippasse WHERE seqtripulante = {0}", Trip);
+            Executar("DELETE FROM sig_trippedido WHERE seqtripulante = {0}", Trip);
+            Executar("DELETE FROM sig_programacao WHERE seqjornada IN ({0}, {1})", Jornada, Jornada + 1);
+            Executar("DELETE FROM sig_jornada WHERE seqtripulante = {0}", Trip);
+            Executar("DELETE FROM sig_escdiariotrecho WHERE seqvoodiaesc = {0}", VooEsc);
+            Executar("DELETE FROM sig_escdiariovoo WHERE seqvoodiaesc = {0}", VooEsc);
+            Executar("DELETE FROM sig_atividade WHERE seqatividade = 9901");
+            Executar("DELETE FROM api_acr WHERE prefixo = 'TST99'");
+            Executar("DELETE FROM sig_tripcargo WHERE seqtripulante = {0}", Trip);
+            Executar("DELETE FROM sig_tripulante WHERE seqtripulante = {0}", Trip);
+            Executar("DELETE FROM sig_cargo WHERE codcargo = 'TST9'");
+            Executar("DELETE FROM sig_frota WHERE seqfrota = 992");
         }
 
         private static SiteClient Entrar()
@@ -90,15 +78,6 @@ namespace OBVARIX.Tests.Tripulantes
         private static string Alvo(SiteClient site, string id)
         {
             return Regex.Match(site.Html, @"__doPostBack\(&#39;([^&]*" + id + ")&#39;").Groups[1].Value;
-        }
-
-        /// <summary>Mensagens gravadas pelo correio local (.run/mail/new) desde o início do teste.</summary>
-        private List<string> Correio()
-        {
-            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (dir != null && !File.Exists(Path.Combine(dir.FullName, "tools", "start.sh"))) dir = dir.Parent;
-            var pasta = Path.Combine(dir.FullName, ".run", "mail", "new");
-            return Directory.GetFiles(pasta).Where(f => File.GetLastWriteTime(f) >= inicio).Select(File.ReadAllText).ToList();
         }
 
         private static string Busca(string pagina, params (string id, string valor)[] campos)
@@ -127,7 +106,7 @@ namespace OBVARIX.Tests.Tripulantes
 
                 Assert.Equal("Operação realizada com sucesso.", Alerta(site));
             }
-            Assert.Equal("RUA DO TESTE 1|SP|1|2030", Valor<string>(
+            Assert.Equal("RUA DO TESTE 1|SP|1|2030", Consultar<string>(
                 "SELECT endereco + '|' + coduf + '|' + CAST(CAST(seqcidade AS int) AS varchar(5)) + '|' + CAST(YEAR(dtpassaporte) AS varchar(4)) FROM sig_tripulante WHERE seqtripulante = {0}", Trip));
         }
 
@@ -153,7 +132,7 @@ namespace OBVARIX.Tests.Tripulantes
                 Assert.StartsWith("Ciência da alteração", Alerta(site));
                 Assert.DoesNotContain("class=\"EscalaAlterada\"", site.Html);
             }
-            Assert.Equal(Guerra, Valor<string>("SELECT nomeavisado FROM sig_jornada WHERE seqjornada = {0} AND dthravisado IS NOT NULL", Jornada));
+            Assert.Equal(Guerra, Consultar<string>("SELECT nomeavisado FROM sig_jornada WHERE seqjornada = {0} AND dthravisado IS NOT NULL", Jornada));
         }
 
         [Fact]
@@ -183,7 +162,7 @@ namespace OBVARIX.Tests.Tripulantes
         [Fact]
         public void DetalhesAeronave_MostraOsRegistrosDoCtm()
         {
-            Sql("INSERT INTO api_acr (prefixo, ata, categoria, datalancamento, datalimite, descricao, mel, tlb) VALUES ('TST99', '21', 'C', {0}, {1}, 'AR CONDICIONADO INOPERANTE', '21-01', 'TLB1')",
+            Executar("INSERT INTO api_acr (prefixo, ata, categoria, datalancamento, datalimite, descricao, mel, tlb) VALUES ('TST99', '21', 'C', {0}, {1}, 'AR CONDICIONADO INOPERANTE', '21-01', 'TLB1')",
                 Hoje, Hoje.AddDays(3));
             using (var site = Entrar())
             {
@@ -229,20 +208,20 @@ namespace OBVARIX.Tests.Tripulantes
                 site.PostBack(Alvo(site, "gvPedidos"), "Select$0");
                 Assert.Equal(dia, site.Campos()[site.Nome("txtDataEdit")]);
                 site.Clicar("btnEditar", ("txtDataEdit", outroDia), ("txtObservacaoEdit", "FOLGA ALTERADA"));
-                Assert.Equal(1, Valor<int>("SELECT COUNT(*) FROM sig_trippedido WHERE seqtripulante = {0} AND dtpedido = {1} AND observacao = 'FOLGA ALTERADA'", Trip, Hoje.AddDays(21)));
-                Assert.Equal(1, Valor<int>("SELECT COUNT(*) FROM sig_trippedido WHERE seqtripulante = {0}", Trip));
+                Assert.Equal(1, Consultar<int>("SELECT COUNT(*) FROM sig_trippedido WHERE seqtripulante = {0} AND dtpedido = {1} AND observacao = 'FOLGA ALTERADA'", Trip, Hoje.AddDays(21)));
+                Assert.Equal(1, Consultar<int>("SELECT COUNT(*) FROM sig_trippedido WHERE seqtripulante = {0}", Trip));
 
                 site.Clicar("btnExcluirPedido");
                 Assert.Equal("Operação realizada com sucesso.", Alerta(site));
             }
-            Assert.Equal(0, Valor<int>("SELECT COUNT(*) FROM sig_trippedido WHERE seqtripulante = {0}", Trip));
+            Assert.Equal(0, Consultar<int>("SELECT COUNT(*) FROM sig_trippedido WHERE seqtripulante = {0}", Trip));
         }
 
         [Fact]
         public void DocumentosTripulantes_ObrigatorioNaoLidoPrendeNaPaginaAteODownload()
         {
-            Sql("INSERT INTO sig_arquivogrupo (seqarquivogrupo, nomegrupo) VALUES (9901, 'GRUPO TESTE')");
-            Sql("INSERT INTO sig_arquivo (nomearquivo, seqarquivogrupo, dtarquivo, arquivo, flgobrigatorio, codcargo) VALUES ('manual_teste.pdf', 9901, {0}, {1}, 'S', 'TST9')",
+            Executar("INSERT INTO sig_arquivogrupo (seqarquivogrupo, nomegrupo) VALUES (9901, 'GRUPO TESTE')");
+            Executar("INSERT INTO sig_arquivo (nomearquivo, seqarquivogrupo, dtarquivo, arquivo, flgobrigatorio, codcargo) VALUES ('manual_teste.pdf', 9901, {0}, {1}, 'S', 'TST9')",
                 Hoje, System.Text.Encoding.ASCII.GetBytes("%PDF-1.4 teste"));
             using (var site = Entrar())
             {
@@ -251,7 +230,7 @@ namespace OBVARIX.Tests.Tripulantes
 
                 site.PostBack(Alvo(site, "lkbNomeArquivo"), "");
                 Assert.Equal("%PDF-1.4 teste", site.Html);
-                Assert.Equal(1, Valor<int>("SELECT COUNT(*) FROM sig_auditoriadoc WHERE sequsuario = {0} AND nomearquivo = 'manual_teste.pdf' AND nomearquivogrupo = 'GRUPO TESTE' AND codcargo = 'TST9'", Trip));
+                Assert.Equal(1, Consultar<int>("SELECT COUNT(*) FROM sig_auditoriadoc WHERE sequsuario = {0} AND nomearquivo = 'manual_teste.pdf' AND nomearquivogrupo = 'GRUPO TESTE' AND codcargo = 'TST9'", Trip));
 
                 site.Get("Tripulantes/Home.aspx");
                 Assert.Equal("/Tripulantes/Home.aspx", site.Caminho);
@@ -269,7 +248,7 @@ namespace OBVARIX.Tests.Tripulantes
                 site.Clicar("btnEnviar", ("txtNumeroVoo", "1234"), ("ddlAeropOrigem", "1"), ("ddlAeropDestino", "1"), ("txtDataVoo", dia), ("txtObservacao", "PASSE TESTE"));
                 Assert.Equal("Operação realizada com sucesso.", Alerta(site));
                 Assert.Contains("Confirma", site.Html);
-                Assert.Single(Correio(), m => m.Contains("Autoriza") && m.Contains("Cc: triptest@obvarix.local"));
+                Assert.Single(Correio(inicio), m => m.Contains("Autoriza") && m.Contains("Cc: triptest@obvarix.local"));
 
                 string botao = Regex.Match(site.Html, "<input type=\"image\" name=\"([^\"]*ibtnCancelarPasse)\"").Groups[1].Value;
                 var form = site.Campos();
@@ -278,8 +257,8 @@ namespace OBVARIX.Tests.Tripulantes
                 site.Post(site.Caminho, form);
                 Assert.Equal("Passe cancelado com sucesso.", Alerta(site));
             }
-            Assert.Equal(1, Valor<int>("SELECT COUNT(*) FROM sig_trippasse WHERE seqtripulante = {0} AND nrvoo = 1234 AND dtcancelado IS NOT NULL", Trip));
-            Assert.Single(Correio(), m => m.Contains("Cancelamento Passe Tripulante Extra - TST9 - " + Guerra));
+            Assert.Equal(1, Consultar<int>("SELECT COUNT(*) FROM sig_trippasse WHERE seqtripulante = {0} AND nrvoo = 1234 AND dtcancelado IS NOT NULL", Trip));
+            Assert.Single(Correio(inicio), m => m.Contains("Cancelamento Passe Tripulante Extra - TST9 - " + Guerra));
         }
 
         [Fact]
@@ -305,7 +284,7 @@ namespace OBVARIX.Tests.Tripulantes
 
                 Assert.Equal("Observação inválida.", Alerta(site));
             }
-            Assert.Equal(0, Valor<int>("SELECT COUNT(*) FROM sig_trippedido WHERE seqtripulante = {0}", Trip));
+            Assert.Equal(0, Consultar<int>("SELECT COUNT(*) FROM sig_trippedido WHERE seqtripulante = {0}", Trip));
         }
 
         private static List<string> PedirPasse(DateTime dia)
@@ -320,7 +299,7 @@ namespace OBVARIX.Tests.Tripulantes
         [Fact]
         public void Passe_TripulanteBloqueado_Recusado()
         {
-            Sql("UPDATE sig_tripulante SET flgpasse = 'N' WHERE seqtripulante = {0}", Trip);
+            Executar("UPDATE sig_tripulante SET flgpasse = 'N' WHERE seqtripulante = {0}", Trip);
 
             Assert.Equal(new[] { "O tripulante não pode solicitar passe." }, PedirPasse(Hoje.AddDays(5)));
         }
@@ -329,8 +308,8 @@ namespace OBVARIX.Tests.Tripulantes
         public void Passe_LimiteDoMesAtingido_Recusado()
         {
             DateTime dia = new DateTime(Hoje.Year, Hoje.Month, 1).AddMonths(1);
-            Sql("UPDATE sig_cargo SET qtdpasse = 1 WHERE codcargo = 'TST9'");
-            Sql("INSERT INTO sig_trippasse (seqpasse, seqtripulante, dtpasse, dtoper, nrvoo, seqaeroporig, seqaeropdest) VALUES (99999901, {0}, {1}, {2}, 1, 1, 1)", Trip, Hoje, dia.AddDays(9));
+            Executar("UPDATE sig_cargo SET qtdpasse = 1 WHERE codcargo = 'TST9'");
+            Executar("INSERT INTO sig_trippasse (seqpasse, seqtripulante, dtpasse, dtoper, nrvoo, seqaeroporig, seqaeropdest) VALUES (99999901, {0}, {1}, {2}, 1, 1, 1)", Trip, Hoje, dia.AddDays(9));
 
             Assert.Equal(new[] { "O tripulante não pode mais solicitar passes para o mês especificado." }, PedirPasse(dia));
         }
@@ -339,10 +318,10 @@ namespace OBVARIX.Tests.Tripulantes
         public void Passe_AtividadeQueNaoPermitePasseNoDia_Recusado()
         {
             DateTime dia = Hoje.AddDays(7);
-            Sql(@"INSERT INTO sig_atividade (seqatividade, codatividade, codtipoatividade, descricao, flgpagadiaria, flgrelat, flgbloqueado, flgalmoco, flgrepouso, flgpagapublic, flgpasse)
+            Executar(@"INSERT INTO sig_atividade (seqatividade, codatividade, codtipoatividade, descricao, flgpagadiaria, flgrelat, flgbloqueado, flgalmoco, flgrepouso, flgpagapublic, flgpasse)
                   VALUES (9901, 'TSTSAV', 'SAV', 'SOBREAVISO TESTE', 'N', 'N', 'N', 'N', 'N', 'N', 'N')");
-            Sql("INSERT INTO sig_jornada (seqjornada, seqtripulante, dtjornada, flgcorrente, kmsav, kmres, kmvoo, flgestado) VALUES ({0}, {1}, {2}, 'S', 0, 0, 0, 'P')", Jornada + 1, Trip, dia);
-            Sql(@"INSERT INTO sig_programacao (seqjornada, seqprogramacao, flgtipo, seqatividade, kmnormal, kmdiurna, kmnoturna, kmespdiurna, kmespnoturna, hrdiurna, hrnoturna)
+            Executar("INSERT INTO sig_jornada (seqjornada, seqtripulante, dtjornada, flgcorrente, kmsav, kmres, kmvoo, flgestado) VALUES ({0}, {1}, {2}, 'S', 0, 0, 0, 'P')", Jornada + 1, Trip, dia);
+            Executar(@"INSERT INTO sig_programacao (seqjornada, seqprogramacao, flgtipo, seqatividade, kmnormal, kmdiurna, kmnoturna, kmespdiurna, kmespnoturna, hrdiurna, hrnoturna)
                   VALUES ({0}, 1, 'A', 9901, 0, 0, 0, 0, 0, 0, 0)", Jornada + 1);
 
             Assert.Equal(new[] { "O tripulante possui atividades que não permitem solicitação de passe no dia especificado." }, PedirPasse(dia));
