@@ -105,14 +105,8 @@ namespace OBVARIX.DAL
         /// <returns>Mensagens de capacidade excedida; vazia quando gravou.</returns>
         public List<string> GravarEtapaCombinadaSecoes(List<sig_diariotrechocombsecao> listaSecoes, sig_diariotrechocomb combinada, sig_diariotrecho infAdic, int seqUsuarioAerop)
         {
-            DbTransaction transaction = null;
-
-            try
+            return GravarVerificandoCapacidade(combinada, () =>
             {
-                dcObvarix.Connection.Open();
-                transaction = dcObvarix.Connection.BeginTransaction();
-                dcObvarix.Transaction = transaction;
-
                 GravarDadosCombinada(combinada);
                 GravarDadosSecoes(listaSecoes, combinada);
 
@@ -123,6 +117,25 @@ namespace OBVARIX.DAL
 
                 GravarInformacoesAdicionais(infAdic);
                 GravarDadosTabelaAuditoria(listaSecoes, combinada, seqUsuarioAerop);
+            });
+        }
+
+        /// <summary>
+        /// Roda a gravação numa transação, que só é confirmada se a capacidade da aeronave no trecho
+        /// da combinada não foi excedida.
+        /// </summary>
+        /// <returns>Mensagens de capacidade excedida; vazia quando gravou.</returns>
+        internal List<string> GravarVerificandoCapacidade(sig_diariotrechocomb combinada, Action gravar)
+        {
+            DbTransaction transaction = null;
+
+            try
+            {
+                dcObvarix.Connection.Open();
+                transaction = dcObvarix.Connection.BeginTransaction();
+                dcObvarix.Transaction = transaction;
+
+                gravar();
 
                 List<string> listaMensagens = VerificarCapacidadeAeronave(combinada);
 

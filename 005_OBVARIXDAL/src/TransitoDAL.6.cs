@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
-using System.Data.Common;
 using System.Data.Linq;
 using System.Linq;
 using OBVARIX.DataLinqLayer;
@@ -84,44 +82,10 @@ namespace OBVARIX.DAL
         /// <returns>Mensagens de capacidade excedida; vazia quando gravou.</returns>
         public List<string> GravarTransitoSecoes(List<sig_diariotrechocombtransecao> listaSecoes, sig_diariotrechocombtran transito)
         {
-            DbTransaction transaction = null;
-
-            try
-            {
-                dcObvarix.Connection.Open();
-                transaction = dcObvarix.Connection.BeginTransaction();
-                dcObvarix.Transaction = transaction;
-
-                GravarDadosTransito(listaSecoes, transito);
-
-                // A verificação da combinada lê o trecho por este mesmo contexto, dentro da transação.
-                sig_diariotrechocomb combinada = dcObvarix.sig_diariotrechocombs.Single(r =>
-                    r.seqvoodia == transito.seqvoodia && r.seqtrecho == transito.seqtrecho && r.seqcombinada == transito.seqcombinada);
-                List<string> listaMensagens = new CombinadaDAL(dcObvarix).VerificarCapacidadeAeronave(combinada);
-
-                if (listaMensagens.Count == 0)
-                {
-                    transaction.Commit();
-                }
-                else
-                {
-                    transaction.Rollback();
-                }
-
-                return listaMensagens;
-            }
-            catch (Exception ex)
-            {
-                if (transaction != null) { transaction.Rollback(); }
-                throw ex;
-            }
-            finally
-            {
-                if (dcObvarix.Connection.State == ConnectionState.Open)
-                {
-                    dcObvarix.Connection.Close();
-                }
-            }
+            // A verificação da combinada lê o trecho por este mesmo contexto, dentro da transação.
+            sig_diariotrechocomb combinada = dcObvarix.sig_diariotrechocombs.Single(r =>
+                r.seqvoodia == transito.seqvoodia && r.seqtrecho == transito.seqtrecho && r.seqcombinada == transito.seqcombinada);
+            return new CombinadaDAL(dcObvarix).GravarVerificandoCapacidade(combinada, () => GravarDadosTransito(listaSecoes, transito));
         }
 
         private void GravarDadosTransito(List<sig_diariotrechocombtransecao> listaSecoes, sig_diariotrechocombtran transito)
