@@ -44,7 +44,10 @@ namespace OBVARIX.Tests.Site
 
         public string Post(string caminho, IEnumerable<KeyValuePair<string, string>> campos)
         {
-            return Guardar(http.PostAsync(new Uri(Url ?? new Uri(Endereco), caminho), new FormUrlEncodedContent(campos)).Result);
+            // FormUrlEncodedContent do Mono recusa valores longos (um __VIEWSTATE grande): codifica aqui.
+            var corpo = string.Join("&", campos.Select(c => WebUtility.UrlEncode(c.Key) + "=" + WebUtility.UrlEncode(c.Value)));
+            return Guardar(http.PostAsync(new Uri(Url ?? new Uri(Endereco), caminho),
+                new StringContent(corpo, System.Text.Encoding.UTF8, "application/x-www-form-urlencoded")).Result);
         }
 
         /// <summary>Clica num botão (ID) depois de preencher os campos (ID, valor).</summary>
