@@ -43,7 +43,7 @@ namespace OBVARIX.Web
                 Session["Empresa"] = ((int)empresa).ToString();
                 Session["VERSAO"] = typeof(Default).Assembly.GetName().Version.ToString();
 
-                // Com a senha inicial o usuário passa antes pela troca de senha.
+                // Com a senha inicial (ou a senha reenviada, flgaltera = 'S') o usuário passa antes pela troca de senha.
                 if (objAutenticacaoDTO.Alterar == 'S')
                     Response.Redirect("~/AlterarSenha.aspx", false);
                 else

@@ -63,7 +63,7 @@ namespace OBVARIX.BL
                     else
                         objAutenticacaoDTO.IsChecadorChr = false;
 
-                    objAutenticacaoDTO.Alterar = objAcesso.senha == (CriptografaSenha("obvarix")) ? 'S' : 'N';
+                    objAutenticacaoDTO.Alterar = objAcesso.senha == (CriptografaSenha("obvarix")) || objAcesso.flgaltera == 'S' ? 'S' : 'N';
                 }
             }
             else if (perfil == "3")

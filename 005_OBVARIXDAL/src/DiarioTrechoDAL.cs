@@ -336,6 +336,8 @@ namespace OBVARIX.DAL
             trecho.pouso = objPousoDTO.Pouso;
             trecho.cortemotor = objPousoDTO.CorteMotor;
             trecho.combcortemotor = objPousoDTO.CombustivelPouso;
+            trecho.idjustifinternatraf = objPousoDTO.IdJustifInternaTraf;
+            trecho.observacaotraf = objPousoDTO.ObservacaoTraf;
 
             dcObvarix.Refresh(RefreshMode.KeepCurrentValues, trecho);
             dcObvarix.SubmitChanges();

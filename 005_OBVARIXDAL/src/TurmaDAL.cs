@@ -153,14 +153,20 @@ namespace OBVARIX.DAL
             return dcObvarix.sig_turmatripulantes.Where(n => n.seqturma == idTurma && n.seqtripulante == idTripulante).FirstOrDefault() == null;
         }
 
+        /// <summary>
+        /// False quando o tripulante já está em outra turma cujo início e fim (data mais hora) se
+        /// sobrepõem aos desta; uma turma que termina quando a outra começa não conflita.
+        /// </summary>
         public bool ExisteParticipanteTurmaHorarioConfiltante(int idTurma, int idTripulante)
         {
+            sig_turma turma = dcObvarix.sig_turmas.Where(n => n.seqturma == idTurma).First();
+            DateTime inicio = turma.dtinicio.Date + turma.hrinicio.TimeOfDay, fim = turma.dtfim.Date + turma.hrfim.TimeOfDay;
             var vtest = from tu in dcObvarix.sig_turmas
                         join tt in dcObvarix.sig_turmatripulantes on tu.seqturma equals tt.seqturma 
-                        where tu.seqturma == idTurma && tt.seqtripulante == idTripulante
+                        where tu.seqturma != idTurma && tt.seqtripulante == idTripulante && tu.dtinicio <= turma.dtfim && tu.dtfim >= turma.dtinicio
                         select tu;
 
-            return true;
+            return !vtest.AsEnumerable().Any(tu => tu.dtinicio.Date + tu.hrinicio.TimeOfDay < fim && tu.dtfim.Date + tu.hrfim.TimeOfDay > inicio);
         }
     }
 }

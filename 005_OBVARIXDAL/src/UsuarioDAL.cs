@@ -30,7 +30,7 @@ namespace OBVARIX.DAL
 
         /// <summary>
         /// Retorna o tripulante com este nome de guerra e senha, ou null. Quando encontrado, copia em
-        /// cargo e funcaoTrip (se não forem null) o cargo e a função vigentes.
+        /// cargo e funcaoTrip (se não forem null) o cargo e a função vigentes; sem cargo vigente, codcargo fica "".
         /// </summary>
         public sig_tripulante LogarTripulante(string login, string senha, sig_tripcargo cargo, sig_tripfuncaotrip funcaoTrip)
         {
@@ -50,6 +50,8 @@ namespace OBVARIX.DAL
                         cargo.dtinicio = cargoAtual.dtinicio;
                         cargo.dtfim = cargoAtual.dtfim;
                     }
+                    else
+                        cargo.codcargo = "";
                 }
 
                 if (funcaoTrip != null)

@@ -2,7 +2,7 @@
 // applicationSetting OBVARIX_Web_br_com_airframes_raldaria_MeuCTMWSService), em http://127.0.0.1:5080/.
 // Responde aos recursos que as paginas chamam, com os nomes de campos das classes que elas leem, calculando
 // cada resposta a partir do pedido e do mesmo banco PostgreSQL do site (obvarix). O que o site nao guarda em
-// tabela (NOTAMs, mensagens da home, ACRs das aeronaves, viagens importadas, envios AMOS) fica em tabelas
+// tabela (NOTAMs, mensagens da home, ACRs das aeronaves, viagens importadas, envios AMOS, valores de diaria) fica em tabelas
 // proprias deste stand-in (api_*), criadas na partida. As chaves/tokens que as paginas enviam nao sao julgados.
 // Este arquivo: partida, utilitarios comuns, api/versao e o SOAP loadACRs. Tripulantes.cs e Funcionarios.cs: o resto.
 // Variaveis opcionais: OBVARIX_API_DB (string de conexao Npgsql) e OBVARIX_API_URL (endereco de escuta).
@@ -38,7 +38,8 @@ CREATE TABLE IF NOT EXISTS api_acr (seqacr serial PRIMARY KEY, prefixo varchar(6
 CREATE TABLE IF NOT EXISTS api_viagem (seqviagem serial PRIMARY KEY, id varchar(50), dados jsonb NOT NULL, dtimportacao timestamp NOT NULL);
 CREATE TABLE IF NOT EXISTS api_amos (seqamos serial PRIMARY KEY, datahoraenvio timestamp NOT NULL, tipoenvio varchar(20) NOT NULL,
   sequsuario int NOT NULL, prefixoaeronave varchar(6) NOT NULL, datatrilho timestamp NOT NULL, xml varchar(8000) NOT NULL,
-  retorno varchar(10), response varchar(4000), errointerno varchar(4000));";
+  retorno varchar(10), response varchar(4000), errointerno varchar(4000));
+CREATE TABLE IF NOT EXISTS api_valordiaria (tipodiaria varchar(40) PRIMARY KEY, valor numeric(10,2) NOT NULL);";
 
     /// <summary>Cria as tabelas proprias quando faltam (o banco pode ter sido recriado com o servico no ar).</summary>
     static void GarantirStore() => Executar(DdlStore);

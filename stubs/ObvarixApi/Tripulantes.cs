@@ -6,7 +6,8 @@
 // como em HorasVooMensaisDAL; horas e km da executada sao as colunas *exec (nulas contam 0).
 // As regras proprias da API real nao sao conhecidas; aqui as respostas saem simplesmente das linhas:
 // - diaria: um dia por jornada com voo ou com atividade que paga diaria (sig_atividade.flgpagadiaria 'S');
-//   ValorDiaria vai nulo (o banco nao tem valor de diaria);
+//   ValorDiaria e o valor do tipo de diaria do dia (TipoDiaria) na tabela propria api_valordiaria, preenchida por
+//   quem roda o stand-in; nulo quando o tipo nao tem valor;
 // - pagamento: horas e km sao os das colunas de sig_programacao; HrExtra vai 0; km de reserva e de sobreaviso
 //   (sig_jornada.kmres/kmsav) vao inteiros na coluna diurna; instrucao/cheque = funcao de bordo cuja descricao
 //   comeca por INSTR / CHEC / CHEQ (rota = voo, curso = atividade); tempo de solo = intervalo entre voos seguidos
@@ -208,7 +209,7 @@ AND {FiltroEstado(executada)} ORDER BY j.dtjornada, j.seqjornada", seq, inicio, 
         return Ok(new { Programacao = programacao, MensagemCliente = "", ErrTexto = "OK" });
     }
 
-    /// <summary>Tripulantes escalados no trecho (uma linha por tripulante, da jornada corrente quando houver duas).</summary>
+    /// <summary>Tripulantes escalados no trecho, so das jornadas correntes (como TripulanteDAL.SelectTripulantesVooTrecho).</summary>
     static IResult ProgramacaoTrip(JsonElement c)
     {
         var linhas = Linhas(@"
@@ -219,8 +220,8 @@ FROM sig_programacao p
 JOIN sig_jornada j ON j.seqjornada = p.seqjornada
 JOIN sig_tripulante tr ON tr.seqtripulante = j.seqtripulante
 LEFT JOIN LATERAL (SELECT * FROM sig_funcaobordo fb WHERE fb.codredfuncaobordo = p.funcao LIMIT 1) fb ON true
-WHERE p.seqvoodiaesc = @p0 AND p.seqtrecho = @p1 AND p.flgtipo = 'V'
-ORDER BY j.seqtripulante, (j.flgcorrente = 'S') DESC, j.seqjornada DESC", Inteiro(c, "seqVooDiaEsc"), Inteiro(c, "seqTrecho"));
+WHERE p.seqvoodiaesc = @p0 AND p.seqtrecho = @p1 AND p.flgtipo = 'V' AND j.flgcorrente = 'S'
+ORDER BY j.seqtripulante, j.seqjornada DESC", Inteiro(c, "seqVooDiaEsc"), Inteiro(c, "seqTrecho"));
         var tripulacao = linhas.Select(l => new
         {
             Tripulante = l.S("nomeguerra"),
@@ -243,6 +244,8 @@ ORDER BY j.seqtripulante, (j.flgcorrente = 'S') DESC, j.seqjornada DESC", Inteir
         var inicio = new DateTime(Inteiro(c, "Ano"), Inteiro(c, "Mes"), 1);
         bool executada = (Texto(c, "TipoDados") ?? "").Trim().ToUpper() != "P";
         var (jornadas, programacao) = JornadasDoMes(seq, inicio, executada);
+        GarantirStore();
+        var valores = Linhas("SELECT tipodiaria, valor FROM api_valordiaria").ToDictionary(l => l.S("tipodiaria"), l => (double)l.N("valor"));
 
         var diarias = new List<object>();
         foreach (var j in jornadas)
@@ -253,6 +256,7 @@ ORDER BY j.seqtripulante, (j.flgcorrente = 'S') DESC, j.seqjornada DESC", Inteir
             if (voos.Count == 0 && atividade == null) continue;
             var primeiro = voos.FirstOrDefault() ?? atividade;
             var ultimo = voos.LastOrDefault() ?? atividade;
+            string tipo = voos.Count > 0 ? "Voo" : Atividade(atividade);
             diarias.Add(new
             {
                 Data = j.T("dtjornada").Value.Date,
@@ -264,9 +268,9 @@ ORDER BY j.seqtripulante, (j.flgcorrente = 'S') DESC, j.seqjornada DESC", Inteir
                 CodigoIataDestino = voos.Count > 0 ? ultimo.S("iatadest") : null,
                 CodigoIcaoDestino = voos.Count > 0 ? ultimo.S("icaodest") : null,
                 Aeronave = voos.Count > 0 ? primeiro.S("aeronave") : null,
-                TipoDiaria = voos.Count > 0 ? "Voo" : Atividade(atividade),
+                TipoDiaria = tipo,
                 Observacao = j.S("observacao") ?? "",
-                ValorDiaria = (double?)null
+                ValorDiaria = valores.TryGetValue(tipo, out var valor) ? valor : (double?)null
             });
         }
         return Ok(new { Diarias = diarias, MensagemCliente = "", ErrTexto = "OK" });

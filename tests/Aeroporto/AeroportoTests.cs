@@ -91,21 +91,26 @@ namespace OBVARIX.Tests.Aeroporto
         public void Pouso_GravaPousoECorteCorrigindoADecolagemEEnviaMvtArr()
         {
             var voo = DadosAeroporto.NovoVoo();
-            Executar("UPDATE sig_diariotrecho SET observacaotraf = 'OBS DA DECOLAGEM' WHERE seqvoodia = {0}", voo.SeqVooDia);
+            Executar("INSERT INTO sig_justificativa (idjustificativa, tipojustificativa, descrjustificativa, flgpenalizapon, flgpenalizareg) "
+                + "SELECT 'T7', 'A', 'TESTE', 'N', 'N' WHERE NOT EXISTS (SELECT 1 FROM sig_justificativa WHERE idjustificativa = 'T7')");
+            Executar("INSERT INTO sig_justifinterna (idjustifinterna, codarearesp, idjustificativa, descrjustifinterna, flgbloqueado) "
+                + "SELECT j, 'AER', 'T7', 'TESTE', 'N' FROM (SELECT 'Z7' AS j UNION SELECT 'Y7') n WHERE NOT EXISTS (SELECT 1 FROM sig_justifinterna WHERE idjustifinterna = n.j)");
+            Executar("UPDATE sig_diariotrecho SET idjustifinternatraf = 'Z7', observacaotraf = 'OBS DA DECOLAGEM' WHERE seqvoodia = {0}", voo.SeqVooDia);
             using (var site = Entrar())
             {
                 Abrir(site, "EntraDadosAeropPouso.aspx", voo);
                 var campos = Horario("PartidaMotor", voo.Dia.AddHours(10).AddMinutes(5)).Concat(Horario("Decolagem", voo.Dia.AddHours(10).AddMinutes(15)))
                     .Concat(Horario("Pouso", voo.Dia.AddHours(11).AddMinutes(10))).Concat(Horario("CorteMotor", voo.Dia.AddHours(11).AddMinutes(15)))
-                    .Concat(new[] { ("hidCorrigirDecolagem", "true"), ("txtCombustivelPouso", "1500") }).ToArray();
+                    .Concat(new[] { ("hidCorrigirDecolagem", "true"), ("txtCombustivelPouso", "1500"), ("ddlJustificativa", "Y7"), ("txtObservacao", "OBS DO POUSO") }).ToArray();
 
                 site.Clicar("btnGravar", campos);
 
                 Assert.Contains("Operação realizada com sucesso![+e-mail]", site.Html);
                 Assert.Equal(voo.Dia.AddHours(10).AddMinutes(15), Consultar<DateTime?>("SELECT decolagem FROM sig_diariotrecho WHERE seqvoodia = {0}", voo.SeqVooDia));
                 Assert.Equal(voo.Dia.AddHours(11).AddMinutes(15), Consultar<DateTime?>("SELECT cortemotor FROM sig_diariotrecho WHERE seqvoodia = {0}", voo.SeqVooDia));
-                // A observação mostrada na página continua gravada.
-                Assert.Equal("OBS DA DECOLAGEM", Consultar<string>("SELECT observacaotraf FROM sig_diariotrecho WHERE seqvoodia = {0}", voo.SeqVooDia));
+                // A justificativa e a observação escolhidas no pouso são gravadas.
+                Assert.Equal("Y7", Consultar<string>("SELECT idjustifinternatraf FROM sig_diariotrecho WHERE seqvoodia = {0}", voo.SeqVooDia));
+                Assert.Equal("OBS DO POUSO", Consultar<string>("SELECT observacaotraf FROM sig_diariotrecho WHERE seqvoodia = {0}", voo.SeqVooDia));
                 Assert.Contains("AA1110/1115", Correio("MSG_MVT_PR-AER_" + voo.Dia.ToString("ddMMyyyy") + "_CGH_AEX_AERT"));
             }
         }
@@ -298,20 +303,25 @@ namespace OBVARIX.Tests.Aeroporto
         public void DocumentosAeroportos_DownloadGravaAAuditoria()
         {
             string nome = "doc_" + DateTime.Now.Ticks + ".pdf";
-            Executar("INSERT INTO sig_arquivo (nomearquivo, seqarquivogrupo, dtarquivo, arquivo, flgobrigatorio, seqaeroporto) VALUES ({0}, 2, {1}, {2}, 'S', 1)",
-                nome, DateTime.Now, Encoding.ASCII.GetBytes("%PDF-1.4 teste"));
+            // O documento do grupo TRIPULANTES (1) é o mais antigo: primeiro na ordem por data, depois dos de AEROPORTOS (2) sem ordem.
+            Executar("INSERT INTO sig_arquivo (nomearquivo, seqarquivogrupo, dtarquivo, arquivo, flgobrigatorio, seqaeroporto) VALUES ({0}, 1, {1}, {2}, 'S', 1)",
+                nome, new DateTime(1990, 1, 1), Encoding.ASCII.GetBytes("%PDF-1.4 teste"));
+            Executar("INSERT INTO sig_arquivo (nomearquivo, seqarquivogrupo, dtarquivo, arquivo, flgobrigatorio, seqaeroporto) VALUES ({0}, 2, {1}, {2}, 'N', 1)",
+                "outro_" + nome, DateTime.Now, Encoding.ASCII.GetBytes("%PDF-1.4 outro"));
             using (var site = Entrar())
             {
                 // Menu Ferramentas > Documentos para os Aeroportos
                 site.PostBack("ctl00$mnuAeroportos", "4_0");
                 Assert.Equal("/Aeroporto/DocumentosAeroportos.aspx", site.Caminho);
+                site.PostBack("gvDocAerop", "Sort$DataArquivo");
                 string linha = System.Text.RegularExpressions.Regex.Match(site.Html, "__doPostBack\\(&#39;([^&]*lkbNomeArquivo)&#39;[^>]*>" + nome).Groups[1].Value;
 
                 site.PostBack(linha, "");
 
                 Assert.Equal("%PDF-1.4 teste", site.Html);
-                Assert.Equal(1, Consultar<int>("SELECT COUNT(*) FROM sig_auditoriadoc WHERE nomearquivo = {0} AND dominio = 'Aeroporto' AND sequsuario = 1", nome));
+                Assert.Equal(1, Consultar<int>("SELECT COUNT(*) FROM sig_auditoriadoc WHERE nomearquivo = {0} AND nomearquivogrupo = 'TRIPULANTES' AND dominio = 'Aeroporto' AND sequsuario = 1", nome));
             }
+            Executar("DELETE FROM sig_arquivo WHERE nomearquivo IN ({0}, {1})", nome, "outro_" + nome);
         }
 
         [Fact]

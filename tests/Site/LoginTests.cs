@@ -72,10 +72,11 @@ namespace OBVARIX.Tests.Site
                 using (var site = new SiteClient())
                 {
                     site.Login("senhateste", "obvarix", "1");
-                    site.Clicar("btnConfirmar", ("txtSenhaAtual", "obvarix"), ("txtNovaSenha", "nova123"), ("txtConfirmacaoSenha", "nova123"));
+                    site.Clicar("btnConfirmar", ("txtSenhaAtual", "obvarix"), ("txtNovaSenha", "nova&#12"), ("txtConfirmacaoSenha", "nova&#12"));
                     Assert.Contains("alert('Senha alterada com sucesso.');window.location = '/Funcionarios/Home.aspx';", site.Html);
 
-                    site.Login("senhateste", "nova123", "1");
+                    // Uma senha com "&#" (como as que ReenvioSenha gera) passa pela validação das duas páginas.
+                    site.Login("senhateste", "nova&#12", "1");
                     Assert.Equal("/Funcionarios/Home.aspx", site.Caminho);
                 }
             }
@@ -104,10 +105,29 @@ namespace OBVARIX.Tests.Site
                 Assert.NotEqual(SenhaInicial, Consultar<string>("SELECT senha FROM sig_tripulante WHERE seqtripulante = {0}", Seq));
                 Assert.Equal("S", Consultar<string>("SELECT flgaltera FROM sig_tripulante WHERE seqtripulante = {0}", Seq));
 
-                // A senha do e-mail é a que passa a entrar.
+                // A senha do e-mail é a que passa a entrar, e flgaltera = 'S' leva à troca de senha.
                 using (var site = new SiteClient())
                 {
                     site.Login("REENVIO", Regex.Match(email, @"Nova Senha: (\S+)").Groups[1].Value, "2");
+                    Assert.Equal("/AlterarSenha.aspx", site.Caminho);
+                }
+            }
+            finally { Executar("DELETE FROM sig_tripcargo WHERE seqtripulante = {0}; DELETE FROM sig_tripulante WHERE seqtripulante = {0}", Seq); }
+        }
+
+        [Fact]
+        public void Login_TripulanteSemCargoVigente_ChegaAHome()
+        {
+            Executar("DELETE FROM sig_tripcargo WHERE seqtripulante = {0}; DELETE FROM sig_tripulante WHERE seqtripulante = {0}", Seq);
+            Executar("INSERT INTO sig_tripcargo (seqtripulante, codcargo, dtinicio, dtfim) VALUES ({0}, 'CMT', '2000-01-01', '2010-01-01')", Seq);
+            Executar("INSERT INTO sig_tripulante (seqtripulante, nomeguerra, nome, sexo, dtadmissao, cpf, email, senha, flgaltera, codpais) "
+                + "VALUES ({0}, 'SEMCARGO', 'TESTE SEM CARGO', 'M', '2000-01-01', '12345678909', 'semcargo@obvarix.local', {1}, 'N', 'BR')", Seq, SenhaInicial);
+            try
+            {
+                using (var site = new SiteClient())
+                {
+                    site.Entrar("semcargo", "2");
+
                     Assert.Equal("/Tripulantes/Home.aspx", site.Caminho);
                 }
             }
@@ -145,6 +165,26 @@ namespace OBVARIX.Tests.Site
 
                 Assert.Equal("/" + area + "/" + paginaErro, site.Caminho);
                 Assert.Equal("Teste de tratamento de erro.", site.Texto("lblMensagemErro"));
+            }
+        }
+
+        [Fact]
+        public void PassagemParaOAsp_VoltarLevaAHomeESairEncerraASessao()
+        {
+            using (var site = new SiteClient())
+            {
+                site.Entrar("trip", "2");
+                site.Get("Tripulantes/RelatorioHorasVooMensais.aspx");
+
+                // Voltar: ASPX2ASP.aspx devolve o formulário com a sessão que o navegador posta em ASPX2ASP.asp.
+                site.Clicar("btnVoltarHome");
+                site.Post("../ASP2ASPX/ASPX2ASP.asp", site.Campos());
+                Assert.Equal("/Tripulantes/Home.aspx", site.Caminho);
+
+                site.Get("ASP/Logout_Funcionarios.asp");
+                Assert.Equal("/Default.aspx", site.Caminho);
+                site.Get("Tripulantes/Home.aspx");
+                Assert.Equal("/Default.aspx", site.Caminho);
             }
         }
 

@@ -20,6 +20,8 @@ namespace OBVARIX.Tests.Site
         private readonly HttpClient http;
 
         public string Html { get; private set; }
+        /// <summary>Corpo da última resposta como veio (downloads binários, p.ex. PDF).</summary>
+        public byte[] Bytes { get; private set; }
         public Uri Url { get; private set; }
         public HttpStatusCode Status { get; private set; }
 
@@ -159,6 +161,7 @@ namespace OBVARIX.Tests.Site
         {
             Status = resposta.StatusCode;
             Url = resposta.RequestMessage.RequestUri;
+            Bytes = resposta.Content.ReadAsByteArrayAsync().Result;
             Html = resposta.Content.ReadAsStringAsync().Result;
             return Html;
         }

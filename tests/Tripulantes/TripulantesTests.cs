@@ -50,14 +50,15 @@ namespace OBVARIX.Tests.Tripulantes
             Executar("DELETE FROM sig_arquivogrupo WHERE seqarquivogrupo = 9901");
             Executar("DELETE FROM sig_trippasse WHERE seqtripulante = {0}", Trip);
             Executar("DELETE FROM sig_trippedido WHERE seqtripulante = {0}", Trip);
-            Executar("DELETE FROM sig_programacao WHERE seqjornada IN ({0}, {1})", Jornada, Jornada + 1);
-            Executar("DELETE FROM sig_jornada WHERE seqtripulante = {0}", Trip);
+            Executar("DELETE FROM sig_programacao WHERE seqjornada BETWEEN {0} AND {1}", Jornada, Jornada + 3);
+            Executar("DELETE FROM sig_jornada WHERE seqtripulante IN ({0}, {1})", Trip, Trip + 1);
             Executar("DELETE FROM sig_escdiariotrecho WHERE seqvoodiaesc = {0}", VooEsc);
             Executar("DELETE FROM sig_escdiariovoo WHERE seqvoodiaesc = {0}", VooEsc);
-            Executar("DELETE FROM sig_atividade WHERE seqatividade = 9901");
+            Executar("DELETE FROM sig_atividade WHERE seqatividade IN (9901, 9902)");
             Executar("DELETE FROM api_acr WHERE prefixo = 'TST99'");
+            Executar("DELETE FROM api_valordiaria WHERE tipodiaria LIKE 'DIARIA TESTE %'");
             Executar("DELETE FROM sig_tripcargo WHERE seqtripulante = {0}", Trip);
-            Executar("DELETE FROM sig_tripulante WHERE seqtripulante = {0}", Trip);
+            Executar("DELETE FROM sig_tripulante WHERE seqtripulante IN ({0}, {1})", Trip, Trip + 1);
             Executar("DELETE FROM sig_cargo WHERE codcargo = 'TST9'");
             Executar("DELETE FROM sig_frota WHERE seqfrota = 992");
         }
@@ -150,12 +151,18 @@ namespace OBVARIX.Tests.Tripulantes
         [Fact]
         public void EscalaTripulante_MostraATripulacaoDoTrecho()
         {
+            // outro tripulante no mesmo trecho, numa jornada substituída (flgcorrente 'N'): não aparece
+            Executar("INSERT INTO sig_tripulante (seqtripulante, nomeguerra, nome, sexo, dtadmissao, senha, flgaltera) VALUES ({0}, 'TRIPANTIGO', 'SUBSTITUIDO', 'M', '2000-01-01', 'x', 'N')", Trip + 1);
+            Executar("INSERT INTO sig_jornada (seqjornada, seqtripulante, dtjornada, flgcorrente, kmsav, kmres, kmvoo, flgestado) VALUES ({0}, {1}, {2}, 'N', 0, 0, 500, 'P')", Jornada + 3, Trip + 1, Hoje);
+            Executar(@"INSERT INTO sig_programacao (seqjornada, seqprogramacao, flgtipo, seqvoodiaesc, seqtrecho, funcao, kmnormal, kmdiurna, kmnoturna, kmespdiurna, kmespnoturna, hrdiurna, hrnoturna)
+                  VALUES ({0}, 1, 'V', {1}, 1, 'C', 0, 0, 0, 0, 0, 0, 0)", Jornada + 3, VooEsc);
             using (var site = Entrar())
             {
                 site.Get("Tripulantes/EscalaTripulante.aspx?voo=9901&origem=CGH&destino=CGH&seqVooDiaEsc=" + VooEsc + "&seqTrecho=1");
 
                 Assert.Equal("9901 [CGH - CGH]", site.Texto("lblVoo"));
                 Assert.Contains("<td>" + Guerra + "</td>", site.Html);
+                Assert.DoesNotContain("TRIPANTIGO", site.Html);
             }
         }
 
@@ -173,13 +180,30 @@ namespace OBVARIX.Tests.Tripulantes
             }
         }
 
-        [Fact]
-        public void Diaria_MostraAsDiariasDoMes()
+        [Theory]
+        [InlineData("P")]
+        [InlineData("E")]
+        public void Diaria_MostraAsDiariasDoMes(string estado)
         {
-            string html = Busca("Diaria.aspx?flgestado=E", ("ddlMeses", Hoje.Month.ToString()), ("ddlAnos", Hoje.Year.ToString()));
+            // mês que vem: dois dias, cada um com uma atividade que paga diária, de dois tipos com valor em api_valordiaria
+            DateTime mes = new DateTime(Hoje.Year, Hoje.Month, 1).AddMonths(1);
+            var tipos = new[] { ("DIARIA TESTE A", 120.5m), ("DIARIA TESTE B", 80m) };
+            for (int i = 1; i <= 2; i++)
+            {
+                Executar(@"INSERT INTO sig_atividade (seqatividade, codatividade, codtipoatividade, descricao, flgpagadiaria, flgrelat, flgbloqueado, flgalmoco, flgrepouso, flgpagapublic, flgpasse)
+                      VALUES ({0}, {1}, 'CUR', {2}, 'S', 'N', 'N', 'N', 'N', 'N', 'N')", 9900 + i, "TSTDIA" + i, tipos[i - 1].Item1);
+                Executar("INSERT INTO api_valordiaria (tipodiaria, valor) VALUES ({0}, {1})", tipos[i - 1].Item1, tipos[i - 1].Item2);
+                Executar("INSERT INTO sig_jornada (seqjornada, seqtripulante, dtjornada, flgcorrente, textojornada, kmsav, kmres, kmvoo, flgestado) VALUES ({0}, {1}, {2}, 'S', 'CURSO', 0, 0, 0, 'P')",
+                    Jornada + i, Trip, mes.AddDays(i - 1));
+                Executar(@"INSERT INTO sig_programacao (seqjornada, seqprogramacao, flgtipo, seqatividade, kmnormal, kmdiurna, kmnoturna, kmespdiurna, kmespnoturna, hrdiurna, hrnoturna)
+                      VALUES ({0}, 1, 'A', {1}, 0, 0, 0, 0, 0, 0, 0)", Jornada + i, 9900 + i);
+            }
 
-            Assert.Contains("<td>" + Hoje.ToString("dd/MM/yyyy") + "</td>", html);
-            Assert.Contains("TST 9901", html);
+            string html = Busca("Diaria.aspx?flgestado=" + estado, ("ddlMeses", mes.Month.ToString()), ("ddlAnos", mes.Year.ToString()));
+
+            Assert.Matches("<td>" + mes.ToString("dd/MM/yyyy") + "</td>(?s:(?!</tr>).)*DIARIA TESTE A</td>\\s*<td class=\"Numero\">120,50</td>", html);
+            Assert.Matches("<td>" + mes.AddDays(1).ToString("dd/MM/yyyy") + "</td>(?s:(?!</tr>).)*DIARIA TESTE B</td>\\s*<td class=\"Numero\">80,00</td>", html);
+            Assert.Matches("class=\"Total\">(?s:.)*?<td class=\"Numero\">200,50</td>", html);
         }
 
         [Theory]

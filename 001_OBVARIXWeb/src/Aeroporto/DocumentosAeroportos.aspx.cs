@@ -145,7 +145,7 @@ namespace OBVARIX.Web.Aeroporto
 
                 if (objArquivo != null)
                 {
-                    string nomeGrupoArquivo = dtDocAerop.Rows[index]["NomeGrupo"].ToString();
+                    string nomeGrupoArquivo = objArquivo.sig_arquivogrupo.nomegrupo;
 
                     GravarDadosAuditoriaDoc(nomeArquivo, nomeGrupoArquivo, codCargo, seqCidade, seqFrota, seqAeroporto, seqUsuarioAeroporto);
 

@@ -165,6 +165,11 @@ namespace OBVARIX.Web.Aeroporto
             {
                 listaErros.Add("Preencha o campo combustível de decolagem com um valor válido, por favor!");
             }
+            // As on the take-off page, the blank item at index 0 and an empty box leave these unset.
+            if (ddlJustificativa.SelectedIndex > 0)
+                objPousoDTO.IdJustifInternaTraf = ddlJustificativa.SelectedValue;
+            if (txtObservacao.Text.Trim().Length > 0)
+                objPousoDTO.ObservacaoTraf = txtObservacao.Text.Trim();
 
             if (listaErros.Count > 0)
             {

@@ -5,8 +5,12 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using iTextSharp.text;
+using iTextSharp.text.html.simpleparser;
+using iTextSharp.text.pdf;
 
 namespace OBVARIX.Web.Funcionarios
 {
@@ -200,7 +204,8 @@ namespace OBVARIX.Web.Funcionarios
             {
                 foreach (TableCell cell in row.Cells)
                 {
-                    sb.Append(cell.Text + ',');
+                    // A grid codifica o texto em HTML e escreve "&nbsp;" na célula vazia.
+                    sb.Append((cell.Text == "&nbsp;" ? "" : HttpUtility.HtmlDecode(cell.Text)) + ',');
                 }
                 sb.Append("\r\n");
             }
@@ -210,8 +215,34 @@ namespace OBVARIX.Web.Funcionarios
             Response.End();
         }
 
+        /// <summary>
+        /// A mesma tabela HTML da grid, convertida em PDF pelo HtmlWorker do iTextSharp.LGPLv2.Core.
+        /// </summary>
         protected void ExportToPDF(object sender, EventArgs e)
         {
+            Response.Clear();
+            Response.Buffer = true;
+            Response.AddHeader("content-disposition", "attachment;filename=GridViewExport.pdf");
+            Response.Charset = "";
+            Response.ContentType = "application/pdf";
+            using (StringWriter sw = new StringWriter())
+            using (MemoryStream ms = new MemoryStream())
+            {
+                HtmlTextWriter hw = new HtmlTextWriter(sw);
+                //To Export all pages
+                GridViewTeste.AllowPaging = false;
+                this.BindGrid();
+
+                GridViewTeste.RenderControl(hw);
+                Document pdfDoc = new Document(PageSize.A4, 10f, 10f, 10f, 0f);
+                PdfWriter.GetInstance(pdfDoc, ms);
+                pdfDoc.Open();
+                new HtmlWorker(pdfDoc).Parse(new StringReader(sw.ToString()));
+                pdfDoc.Close();
+                Response.BinaryWrite(ms.ToArray());
+                Response.Flush();
+                Response.End();
+            }
         }
     }
 }

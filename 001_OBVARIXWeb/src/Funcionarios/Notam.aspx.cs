@@ -271,7 +271,9 @@ namespace OBVARIX.Web.Funcionarios
                 return;
             }
 
-            //Pegar os dados e atribuir na grid
+            //Pegar os dados e atribuir na grid, na ordem da coluna clicada (gvPedidos_Sorting)
+            if (GridPedidosSortExpression != null)
+                retornoAPI.Notams.Sort(new OBVARIX.Common.CollectionOrder<NotamDTO>(GridPedidosSortExpression, GridPedidosSortDirection == SortDirection.Ascending));
             gvPedidos.DataSource= retornoAPI.Notams;
             gvPedidos.DataBind();
 
