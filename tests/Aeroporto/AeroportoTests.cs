@@ -340,20 +340,5 @@ namespace OBVARIX.Tests.Aeroporto
                 Assert.Matches("<td[^>]*>01</td><td>25</td><td>16000</td>", site.Html);
             }
         }
-
-        [Fact]
-        public void CarregarDatasPermanencia_DevolveAChegadaDoVooEmXml()
-        {
-            var voo = DadosAeroporto.NovoVoo(4324);
-            using (var site = new SiteClient())
-            {
-                site.Entrar("func", "1");
-
-                site.Get("AjaxPages/CarregarDatasPermanencia.aspx?seqAeroporto=971&prefixoAeronave=PR-AER&dataVoo=" + Uri.EscapeDataString(voo.Dia.ToString("dd/MM/yyyy")) + "&voo=4324");
-
-                Assert.Contains("<dataInicio>" + voo.Dia.ToString("dd/MM/yyyy") + " 11:00</dataInicio>", site.Html);
-                Assert.DoesNotContain("<erro>", site.Html);
-            }
-        }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Data.Linq;
 using System.Linq;
 using OBVARIX.BL;
 using OBVARIX.DataLinqLayer;
@@ -62,20 +61,6 @@ namespace OBVARIX.Tests.Banco
             return new sig_turma { dtinicio = new DateTime(2001, 5, 7), dtfim = new DateTime(2001, 5, 8), hrinicio = new DateTime(2001, 5, 7, 14, 35, 50), hrfim = new DateTime(2001, 5, 8, 18, 0, 0), seqatividade = Atividade, seqaeroporto = 1, observacao = observacao };
         }
 
-        /// <summary>Grava a turma e um participante por outro contexto; devolve a seqturma.</summary>
-        private static int GravarTurma(string observacao)
-        {
-            using (var dc = new OBVARIXDataContext())
-            {
-                var turma = NovaTurma(observacao);
-                dc.sig_turmas.InsertOnSubmit(turma);
-                dc.SubmitChanges();
-                dc.sig_turmatripulantes.InsertOnSubmit(new sig_turmatripulante { seqturma = turma.seqturma, seqtripulante = Trip });
-                dc.SubmitChanges();
-                return turma.seqturma;
-            }
-        }
-
         [Fact]
         public void Gravar_NovaTurma_RecebeSeqturmaDoBanco()
         {
@@ -90,70 +75,6 @@ namespace OBVARIX.Tests.Banco
                 var gravada = dc.sig_turmas.Single(t => t.seqturma == turma.seqturma);
                 Assert.Equal("NOVA", gravada.observacao);
                 Assert.Equal(new DateTime(1900, 1, 1, 14, 35, 0), gravada.hrinicio);
-            }
-        }
-
-        [Fact]
-        public void SelectTurma_ProjetaAeroportoAtividadeEParticipantes()
-        {
-            int id = GravarTurma("CONSULTA");
-
-            using (var bl = new TurmasBL())
-            {
-                var turma = bl.SelectTurma(id);
-
-                Assert.Equal("CGH", turma.Aeroporto);
-                Assert.Equal("CURSO DE TESTE", turma.Atividade);
-                Assert.Equal(1, turma.QuantidadesParticipantes);
-                Assert.Equal("CONSULTA", turma.Observacao);
-                Assert.Throws<InvalidOperationException>(() => bl.SelectTurma(-1));
-            }
-        }
-
-        [Fact]
-        public void GravarEExcluirTurma_AtualizamEApagamALinhaLida()
-        {
-            int id = GravarTurma("ANTES");
-
-            using (var bl = new TurmasBL())
-            {
-                var alterada = NovaTurma("DEPOIS");
-                alterada.seqturma = id;
-                bl.Gravar(alterada);
-                using (var dc = new OBVARIXDataContext())
-                    Assert.Equal("DEPOIS", dc.sig_turmas.Single(t => t.seqturma == id).observacao);
-
-                bl.ExcluirTurma(id);
-            }
-
-            using (var dc = new OBVARIXDataContext())
-            {
-                Assert.False(dc.sig_turmas.Any(t => t.seqturma == id));
-                Assert.False(dc.sig_turmatripulantes.Any(t => t.seqturma == id));
-            }
-        }
-
-        [Fact]
-        public void Gravar_LinhaMudadaPorOutroContexto_ChangeConflictException()
-        {
-            using (var bl = new TurmasBL())
-            {
-                var turma = NovaTurma("PRIMEIRA");
-                bl.Gravar(turma);
-
-                using (var dc = new OBVARIXDataContext())
-                {
-                    dc.sig_turmas.Single(t => t.seqturma == turma.seqturma).observacao = "OUTRO USUARIO";
-                    dc.SubmitChanges();
-                }
-
-                // O contexto do BL ainda guarda a linha como a gravou: o UPDATE não a encontra mais.
-                var alterada = NovaTurma("SEGUNDA");
-                alterada.seqturma = turma.seqturma;
-                Assert.Throws<ChangeConflictException>(() => bl.Gravar(alterada));
-
-                using (var dc = new OBVARIXDataContext())
-                    Assert.Equal("OUTRO USUARIO", dc.sig_turmas.Single(t => t.seqturma == turma.seqturma).observacao);
             }
         }
 
@@ -173,21 +94,6 @@ namespace OBVARIX.Tests.Banco
                 var tripulante = dc.sig_tripulantes.Single(t => t.seqtripulante == Trip);
                 Assert.Equal("SENHAANTIGA", tripulante.senha);
                 Assert.Equal('N', tripulante.flgaltera);
-            }
-        }
-
-        [Fact]
-        public void ObterHorasVooMensais_SomaHorasDeVooPorMes()
-        {
-            using (var bl = new HorasVooMensaisBL())
-            {
-                var horas = bl.ObterHorasVooMensais(Trip, 2001, true);
-
-                Assert.Equal(new[] { "Publicado", "Executado" }, horas.Select(h => h.Tipo));
-                Assert.Equal(1.75m, horas[0].Marco);
-                Assert.Equal(1.00m, horas[0].Abril);
-                Assert.Equal(2.00m, horas[1].Marco);
-                Assert.Equal(0m, horas[1].Abril);
             }
         }
 

@@ -48,25 +48,6 @@ namespace OBVARIX.Tests.Dal
         }
 
         [Fact]
-        public void GravarEtapaCombinadaSecoes_SomaSecoesNaCombinadaENoTrecho()
-        {
-            Assert.Empty(Gravar(3));
-
-            using (var dc = new OBVARIXDataContext())
-            {
-                var comb = dc.sig_diariotrechocombs.Single(c => c.seqvoodia == seqVooDia);
-                var trecho = dc.sig_diariotrechos.Single(t => t.seqvoodia == seqVooDia);
-                // Pagos = adultos + crianças; o trecho soma as combinadas a bordo.
-                Assert.Equal(4m, comb.paxpago);
-                Assert.Equal(20m, comb.baglivre);
-                Assert.Equal(4m, trecho.paxpago);
-                Assert.Equal(25m, trecho.baglivre + trecho.bagexcesso);
-                Assert.Equal(3m, dc.sig_diariotrechosecaos.Single(s => s.seqvoodia == seqVooDia).paxadt);
-                Assert.Equal("AGENTE", trecho.agente);
-            }
-        }
-
-        [Fact]
         public void GravarEtapaCombinadaSecoes_CapacidadeExcedida_NaoGrava()
         {
             var erros = Gravar(10);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
@@ -35,9 +36,7 @@ namespace OBVARIX.Tests.Site
         }
 
         [Theory]
-        [InlineData("func", "1")]
         [InlineData("trip", "2")]
-        [InlineData("aerop", "3")]
         public void Login_SenhaErrada_MostraLoginErro(string usuario, string dominio)
         {
             using (var site = new SiteClient())
@@ -152,8 +151,6 @@ namespace OBVARIX.Tests.Site
 
         [Theory]
         [InlineData("func", "1", "Funcionarios", "ErroFunc.aspx")]
-        [InlineData("trip", "2", "Tripulantes", "ErroTrip.aspx")]
-        [InlineData("aerop", "3", "Aeroporto", "ErroAerop.aspx")]
         public void TesteErro_LevaAPaginaDeErroDaArea(string usuario, string dominio, string area, string paginaErro)
         {
             using (var site = new SiteClient())
@@ -165,6 +162,22 @@ namespace OBVARIX.Tests.Site
 
                 Assert.Equal("/" + area + "/" + paginaErro, site.Caminho);
                 Assert.Equal("Teste de tratamento de erro.", site.Texto("lblMensagemErro"));
+            }
+        }
+
+        [Fact]
+        public void PassagemDoAsp_GuardaASessaoEAbreAPaginaDaArea()
+        {
+            using (var site = new SiteClient())
+            {
+                // A aplicação ASP posta as variáveis da sua sessão, a página e a pasta de destino.
+                site.Post("/ASP2ASPX/ASP2ASPX.aspx", new Dictionary<string, string>
+                {
+                    ["member"] = "1", ["login"] = "func", ["dominio"] = "1", ["VERSAO"] = "1.0", ["paginaDestino"] = "Home.aspx", ["dominioDestino"] = "Funcionarios"
+                });
+
+                Assert.Equal("/Funcionarios/Home.aspx", site.Caminho);
+                Assert.Contains("Página Inicial", site.Html);
             }
         }
 

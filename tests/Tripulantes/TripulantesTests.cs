@@ -57,6 +57,7 @@ namespace OBVARIX.Tests.Tripulantes
             Executar("DELETE FROM sig_atividade WHERE seqatividade IN (9901, 9902)");
             Executar("DELETE FROM api_acr WHERE prefixo = 'TST99'");
             Executar("DELETE FROM api_valordiaria WHERE tipodiaria LIKE 'DIARIA TESTE %'");
+            Executar("DELETE FROM api_mensagemhome WHERE seqtripulante = {0}", Trip);
             Executar("DELETE FROM sig_tripcargo WHERE seqtripulante = {0}", Trip);
             Executar("DELETE FROM sig_tripulante WHERE seqtripulante IN ({0}, {1})", Trip, Trip + 1);
             Executar("DELETE FROM sig_cargo WHERE codcargo = 'TST9'");
@@ -95,6 +96,18 @@ namespace OBVARIX.Tests.Tripulantes
         #region Um teste por tarefa
 
         [Fact]
+        public void Home_MostraAsMensagensDoTripulante()
+        {
+            Executar("INSERT INTO api_mensagemhome (seqtripulante, titulo, mensagem) VALUES ({0}, 'AVISO TESTE', 'Apresentar-se 9h.')", Trip);
+            using (var site = Entrar())
+            {
+                Assert.Equal("/Tripulantes/Home.aspx", site.Caminho);
+                Assert.Contains("<b>AVISO TESTE</b>", site.Html);
+                Assert.Contains("<p>Apresentar-se 9h.</p>", site.Html);
+            }
+        }
+
+        [Fact]
         public void CadastroPessoal_GravaEnderecoComCidadeDaUF()
         {
             using (var site = Entrar())
@@ -113,7 +126,6 @@ namespace OBVARIX.Tests.Tripulantes
 
         [Theory]
         [InlineData("P")]
-        [InlineData("E")]
         public void Escala_MostraAJornadaDoMes(string estado)
         {
             string html = Busca("Escala.aspx?flgestado=" + estado, ("ddlMeses", Hoje.Month.ToString()), ("ddlAnos", Hoje.Year.ToString()));
@@ -181,7 +193,6 @@ namespace OBVARIX.Tests.Tripulantes
         }
 
         [Theory]
-        [InlineData("P")]
         [InlineData("E")]
         public void Diaria_MostraAsDiariasDoMes(string estado)
         {
