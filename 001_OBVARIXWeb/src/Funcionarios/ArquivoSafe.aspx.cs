@@ -204,7 +204,7 @@ namespace OBVARIX.Web.Funcionarios
             {
                 foreach (TableCell cell in row.Cells)
                 {
-                    // A grid codifica o texto em HTML e escreve "&nbsp;" na célula vazia.
+                    // The grid HTML-encodes cell text and writes "&nbsp;" in an empty cell.
                     sb.Append((cell.Text == "&nbsp;" ? "" : HttpUtility.HtmlDecode(cell.Text)) + ',');
                 }
                 sb.Append("\r\n");
@@ -216,7 +216,7 @@ namespace OBVARIX.Web.Funcionarios
         }
 
         /// <summary>
-        /// A mesma tabela HTML da grid, convertida em PDF pelo HtmlWorker do iTextSharp.LGPLv2.Core.
+        /// Renders the grid as an HTML table and turns it into a PDF with iTextSharp.LGPLv2.Core's HtmlWorker.
         /// </summary>
         protected void ExportToPDF(object sender, EventArgs e)
         {
