@@ -125,7 +125,7 @@ namespace OBVARIX.Web.Aeroporto
                 {
                     // -1 marks an absent value and is shown as a blank cell. For example, 85 is
                     // shown as "85&nbsp;%".
-                    decimal Cubagem = objDataRowView["Cubagem"] == null ? -1 : Convert.ToDecimal(objDataRowView["Cubagem"]);
+                    decimal Cubagem = (objDataRowView["Cubagem"] == null || objDataRowView["Cubagem"] == DBNull.Value) ? -1 : Convert.ToDecimal(objDataRowView["Cubagem"]);
                     objLabelTemp.Text = (Cubagem.Equals(-1)) ? "&nbsp;" : Cubagem.ToString() + "&nbsp;%";
                 }
 
