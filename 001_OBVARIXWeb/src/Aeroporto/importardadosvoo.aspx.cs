@@ -579,7 +579,7 @@ namespace OBVARIX.Web.Aeroporto
                         decimal? seqAeropDestCnxOut = objImportarDadosVooBL.SelectSeqAerop(row.AeroportoDestinoSub.Trim().ToUpper());
 
                         //o decSeqAeropDestOri não pode ser null
-                        if (decSeqAeropDestOri != null)
+                        if (decSeqAeropDestOri != null && seqAeropDestCnxOut != null)
                         {
                             bool blnNovoRowCombinada = false;
                             // The find-or-add keeps one row per combination of leg, combined
