@@ -72,10 +72,10 @@ namespace OBVARIX.Web.Base
             sbJavaScript.Append("         var yearFirstExp = new RegExp(\"^\\\\s*((\\\\d{4})|(\\\\d{2}))([-/]|\\\\. ?)(\\\\d{1,2})\\\\4(\\\\d{1,2})\\\\.?\\\\s*$\"); ");
             sbJavaScript.Append("         m = op.match(yearFirstExp); ");
             sbJavaScript.Append("         var day, month, year; ");
-            sbJavaScript.Append("         if (m != null && (m[2].length == 4 || val.dateorder == \"ymd\")) { ");
+            sbJavaScript.Append("         if (m != null && ((m[2] && m[2].length == 4) || val.dateorder == \"ymd\")) { ");
             sbJavaScript.Append("             day = m[6]; ");
             sbJavaScript.Append("             month = m[5]; ");
-            sbJavaScript.Append("             year = (m[2].length == 4) ? m[2] : GetFullYear(parseInt(m[3], 10)) ");
+            sbJavaScript.Append("             year = (m[2] && m[2].length == 4) ? m[2] : GetFullYear(parseInt(m[3], 10)) ");
             sbJavaScript.Append("         } ");
             sbJavaScript.Append("         else { ");
             sbJavaScript.Append("             if (val.dateorder == \"ymd\"){ ");
@@ -94,7 +94,7 @@ namespace OBVARIX.Web.Base
             sbJavaScript.Append("                 day = m[1]; ");
             sbJavaScript.Append("                 month = m[3]; ");
             sbJavaScript.Append("             } ");
-            sbJavaScript.Append("             year = (m[5].length == 4) ? m[5] : GetFullYear(parseInt(m[6], 10)) ");
+            sbJavaScript.Append("             year = (m[5] && m[5].length == 4) ? m[5] : GetFullYear(parseInt(m[6], 10)) ");
             sbJavaScript.Append("         } ");
             sbJavaScript.Append("         month -= 1; ");
             sbJavaScript.Append("         var date = new Date(year, month, day, 1, 1, 1); ");
