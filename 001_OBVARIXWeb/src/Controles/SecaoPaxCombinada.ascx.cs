@@ -384,8 +384,9 @@ namespace OBVARIX.Web.Controles
 
             // A second block with the same type and key is ignored, so the key must be unique per
             // section. SecaoPaxDadosAeropDecol registers under the same "FuncoesJS" + NumSecao
-            // pattern and Page type. The final true wraps the code in script tags.
-            this.Page.ClientScript.RegisterClientScriptBlock(this.Page.GetType(), "FuncoesJS" + this.NumSecao, sb.ToString(), true);
+            // pattern, so this control's own type keeps the two apart. The final true wraps the
+            // code in script tags.
+            this.Page.ClientScript.RegisterClientScriptBlock(this.GetType(), "FuncoesJS" + this.NumSecao, sb.ToString(), true);
         }
     }
 }
