@@ -124,7 +124,7 @@ namespace OBVARIX.Web.Funcionarios
                 {
                     // A missing value becomes -1, which shows a blank cell; any other value shows
                     // with a percent sign, so 12.5 renders as "12.5&nbsp;%".
-                    decimal cubagem = (drv["Cubagem"] != null ? Convert.ToDecimal(drv["Cubagem"]) : -1);
+                    decimal cubagem = (drv["Cubagem"] != null && drv["Cubagem"] != DBNull.Value ? Convert.ToDecimal(drv["Cubagem"]) : -1);
                     lblCubagem.Text = cubagem.Equals(-1m) ? "&nbsp;" : cubagem.ToString() + "&nbsp;%";
                 }
 
