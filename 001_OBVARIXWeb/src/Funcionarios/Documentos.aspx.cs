@@ -167,7 +167,7 @@ namespace OBVARIX.Web.Funcionarios
                     Response.AddHeader("Content-Length", objArquivo.arquivo.Length.ToString());
 
                     // Insere o nome do arquivo no header da resposta HTTP
-                    Response.AddHeader("content-disposition", "attachment;filename=" + nomeArquivo);
+                    Response.AddHeader("content-disposition", "attachment;filename=\"" + nomeArquivo + "\"");
 
                     //Se for Pdf mudar o ContentType para aplicação PDF
                     if (!string.IsNullOrEmpty(extensao) && extensao.ToLower().Equals(".pdf"))
