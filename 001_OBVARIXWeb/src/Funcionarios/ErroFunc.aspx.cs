@@ -12,7 +12,7 @@ namespace OBVARIX.Web.Funcionarios
             if (!this.IsPostBack)
             {
                 // Removing the entry means a refresh shows an empty page. The loop keeps only the
-                // innermost exception, whose message and stack trace are shown.
+                // innermost exception, whose message is shown; its stack trace is shown to local requests only.
                 Exception ex = (Exception)Session["Erro"];
 
                 if (ex != null)
@@ -23,8 +23,11 @@ namespace OBVARIX.Web.Funcionarios
                         ex = ex.InnerException;
                     }
 
-                    lblMensagemErro.Text = ex.Message;
-                    lblStackTrace.Text = ex.StackTrace;
+                    lblMensagemErro.Text = HttpUtility.HtmlEncode(ex.Message);
+                    if (Request.IsLocal)
+                    {
+                        lblStackTrace.Text = HttpUtility.HtmlEncode(ex.StackTrace);
+                    }
                 }
             }
         }
