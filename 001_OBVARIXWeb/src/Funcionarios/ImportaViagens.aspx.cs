@@ -70,6 +70,8 @@ namespace OBVARIX.Web.Funcionarios
         /// </summary>
         protected void ImportExcel(object sender, EventArgs e)
         {
+            if (!FileUpload1.HasFile)
+                return;
             var viagens = new List<Viagem>();
             using (XLWorkbook workBook = new XLWorkbook(FileUpload1.PostedFile.InputStream))
             {
