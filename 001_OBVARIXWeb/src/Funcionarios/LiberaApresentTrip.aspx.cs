@@ -41,7 +41,8 @@ namespace OBVARIX.Web.Funcionarios
 
                     AlterarStatusPagina(true, codIata);
 
-                    ddlAeroporto.SelectedValue = codIata;
+                    if (ddlAeroporto.Items.FindByValue(codIata) != null)
+                        ddlAeroporto.SelectedValue = codIata;
                 }
                 else
                     AlterarStatusPagina(false, null);
