@@ -214,7 +214,7 @@ namespace OBVARIX.Web.Tripulantes
                         Response.AddHeader("Extension", extensao);
                     // Content-Length is the byte count of the stored file.
                     Response.AddHeader("Content-Length", objArquivo.arquivo.Length.ToString());
-                    Response.AddHeader("content-disposition", "attachment;filename=" + nomeArquivo);
+                    Response.AddHeader("content-disposition", "attachment;filename=\"" + nomeArquivo.Replace("\"", "") + "\";filename*=UTF-8''" + Uri.EscapeDataString(nomeArquivo));
 
                     // Only .pdf gets an explicit content type. Other extensions keep the
                     // response's current ContentType.
@@ -322,8 +322,8 @@ namespace OBVARIX.Web.Tripulantes
             }
 
 
-            // DescricaoComplementarGrupo is filled only on the unsorted branch. Sorted binds show
-            // whatever values the cached table already holds.
+            // DescricaoComplementarGrupo is filled on every bind, sorted or not, so a freshly
+            // fetched table always shows it.
             if (this.GridDocTripSortExpression != null)
             {
                 string direction;
@@ -342,7 +342,7 @@ namespace OBVARIX.Web.Tripulantes
                 dataView.Sort = direction;
                 gvDocTrip.DataSource = dataView;
             }
-            else
+
             {
                 // Joins the non-empty values of cargo, city, fleet and function with "/". For
                 // example, cargo "CMD", an empty city and fleet "A320" give "CMD/A320".
