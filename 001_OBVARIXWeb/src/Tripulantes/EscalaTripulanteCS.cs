@@ -111,7 +111,7 @@ namespace OBVARIX.Web.Tripulantes
         {
             if (!this.Page.IsPostBack)
             {
-                this.lblVoo.Text = string.Format("{0} [{1} - {2}]", Request.QueryString["voo"], Request.QueryString["origem"], Request.QueryString["destino"]);
+                this.lblVoo.Text = string.Format("{0} [{1} - {2}]", HttpUtility.HtmlEncode(Request.QueryString["voo"]), HttpUtility.HtmlEncode(Request.QueryString["origem"]), HttpUtility.HtmlEncode(Request.QueryString["destino"]));
 
                 CarregarTripulacao(Int32.Parse(Request.QueryString["seqVooDiaEsc"]), Int32.Parse(Request.QueryString["seqTrecho"]));
             }
