@@ -107,9 +107,10 @@ namespace OBVARIX.Common
 
                     try
                     {
-                        // A DBNull cell is passed as DBNull itself, so setting it on a property
-                        // not typed as object throws.
+                        // A DBNull cell is passed as null, so the property gets its default value.
                         object value = row[column.ColumnName];
+                        if (value == DBNull.Value)
+                            value = null;
                         prop.SetValue(item, value, null);
                     }
                     catch
