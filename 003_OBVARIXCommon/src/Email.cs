@@ -13,8 +13,8 @@ namespace OBVARIX.Common
     public class Email
     {
         /// <summary>
-        /// One message is reused by every send method, so recipients accumulate if an instance
-        /// sends twice.
+        /// One message is reused by every send method; its recipients are cleared at the start
+        /// of each send.
         /// </summary>
         private MailMessage mensagem;
         private SmtpClient smtp;
@@ -119,6 +119,9 @@ namespace OBVARIX.Common
             {
                 #region DEFINIÇÃO DE PARÂMETROS
 
+                mensagem.To.Clear();
+                mensagem.CC.Clear();
+
                 // Definição do e-mail de origem da solicitação de passe.
                 if (string.IsNullOrEmpty(passeEmailFrom))
                     passeEmailFrom = ConfigurationManager.AppSettings["SolicitacaoPasseEmailFrom"];
@@ -210,6 +213,9 @@ namespace OBVARIX.Common
             {
                 #region DEFINIÇÃO DE PARÂMETROS
 
+                mensagem.To.Clear();
+                mensagem.CC.Clear();
+
                 // Definição do e-mail de origem do reenvio de senha de tripulante.
                 if (string.IsNullOrEmpty(senhaTripEmailFrom))
                     senhaTripEmailFrom = ConfigurationManager.AppSettings["ReenvioSenhaEmailFrom"];
@@ -256,6 +262,9 @@ namespace OBVARIX.Common
             {
                 #region DEFINIÇÃO DE PARÂMETROS
 
+                mensagem.To.Clear();
+                mensagem.CC.Clear();
+
                 // Definição do e-mail de origem da mensagem de importação de dados dos voos.
                 if (isValidEmail(importacaoDadosVoosEmailFrom))
                 {
@@ -298,6 +307,9 @@ namespace OBVARIX.Common
             {
                 #region DEFINIÇÃO DE PARÂMETROS
 
+                mensagem.To.Clear();
+                mensagem.CC.Clear();
+
                 // Definição do e-mail de origem da mensagem de decolagem.
                 if (isValidEmail(emailFrom))
                 {
@@ -339,6 +351,9 @@ namespace OBVARIX.Common
             {
                 #region DEFINIÇÃO DE PARÂMETROS
 
+                mensagem.To.Clear();
+                mensagem.CC.Clear();
+
                 // Definição do e-mail de origem da mensagem de pouso.
                 if (isValidEmail(emailFrom))
                 {
@@ -376,7 +391,7 @@ namespace OBVARIX.Common
 
         public static bool isValidEmail(String email)
         {
-            Regex er = new Regex(@"^([0-9a-zA-Z]([-\.\w]*[0-9a-zA-Z])*@([0-9a-zA-Z][-\w]*[0-9a-zA-Z]\.)+[a-zA-Z]{2,9})$");
+            Regex er = new Regex(@"^([0-9a-zA-Z]([-\.\w]*[0-9a-zA-Z])?@([0-9a-zA-Z][-\w]*[0-9a-zA-Z]\.)+[a-zA-Z]{2,9})$");
             // A null email throws ArgumentNullException.
             return er.IsMatch(email);
         }
