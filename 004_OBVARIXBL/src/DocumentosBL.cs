@@ -216,6 +216,15 @@ namespace OBVARIX.BL
             objAuditoriaDocDAL.Dispose();
             objArquivoGrupoDAL.Dispose();
             objArquivoDAL.Dispose();
+            objCargoDAL.Dispose();
+            objPaisDAL.Dispose();
+            objCidadeDAL.Dispose();
+            objFrotaDAL.Dispose();
+            objConfiguracaoDAL.Dispose();
+            objAeroportoDAL.Dispose();
+            objUsuarioAeropDAL.Dispose();
+            objFuncaoDAL.Dispose();
+            objTripulanteDAL.Dispose();
         }
 
         /// <summary>
