@@ -106,7 +106,7 @@ namespace OBVARIX.DAL
             }
 
             // Only cabins found in some combination are written. Existing rows for other cabins on
-            // this leg keep their old totals.
+            // this leg are reset to zero below.
             foreach (DictionaryEntry combSecao in CombAtual)
             {
                 var somaCombSecao = (sig_diariotrechosecao)combSecao.Value;
@@ -147,6 +147,24 @@ namespace OBVARIX.DAL
                     dcObvarix.SubmitChanges();
                 }
             }
+
+            var secoesSemComb = dcObvarix.sig_diariotrechosecaos
+                                         .Where(o => o.seqvoodia == seqVooDia && o.seqtrecho == seqTrecho)
+                                         .ToList()
+                                         .Where(o => !CombAtual.Contains(o.secao))
+                                         .ToList();
+            foreach (var r in secoesSemComb)
+            {
+                r.paxadt = 0;
+                r.paxchd = 0;
+                r.paxinf = 0;
+                r.paxpad = 0;
+                r.paxdhc = 0;
+                r.paxcs = 0;
+                r.paxcsres = 0;
+            }
+            if (secoesSemComb.Count > 0)
+                dcObvarix.SubmitChanges();
 
             #endregion
         }
