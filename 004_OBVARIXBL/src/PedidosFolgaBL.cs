@@ -23,6 +23,8 @@ namespace OBVARIX.BL
 
         public void Dispose()
         {
+            objPedidoFolgasDAL.Dispose();
+            objParametroDAL.Dispose();
             objPedidoFolgasDAL = null;
         }
 

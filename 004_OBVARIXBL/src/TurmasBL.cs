@@ -70,6 +70,8 @@ namespace OBVARIX.BL
             objTripulanteDAL.Dispose();
             objFuncaoBordoDAL.Dispose();
             objTurmaTripulanteDAL.Dispose();
+            objCidadeDAL.Dispose();
+            objCargoDAL.Dispose();
         }
 
         public void Gravar(sig_turma turma)
