@@ -25,8 +25,12 @@ namespace OBVARIX.Web.Aeroporto
                     while (erro.InnerException != null)
                         erro = erro.InnerException;
                     lblMensagemErro.Text = HttpUtility.HtmlEncode(erro.Message);
-                    lblStackTrace.Text = HttpUtility.HtmlEncode(erro.StackTrace);
-                    lblErroComplemento.Text = HttpUtility.HtmlEncode(erro.ToString());
+                    // The stack trace and the full text, which holds it too, go to local requests only.
+                    if (Request.IsLocal)
+                    {
+                        lblStackTrace.Text = HttpUtility.HtmlEncode(erro.StackTrace);
+                        lblErroComplemento.Text = HttpUtility.HtmlEncode(erro.ToString());
+                    }
 
                 }
             }

@@ -21,9 +21,12 @@ namespace OBVARIX.Web.Tripulantes
                     }
 
                     // The message and stack trace are encoded because they are written as label
-                    // markup.
+                    // markup. The stack trace is shown to local requests only.
                     lblMensagemErro.Text = Server.HtmlEncode(ex.Message);
-                    lblStackTrace.Text = Server.HtmlEncode(ex.StackTrace);
+                    if (Request.IsLocal)
+                    {
+                        lblStackTrace.Text = Server.HtmlEncode(ex.StackTrace);
+                    }
                 }
             }
         }
