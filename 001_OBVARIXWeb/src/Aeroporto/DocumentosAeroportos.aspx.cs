@@ -161,7 +161,7 @@ namespace OBVARIX.Web.Aeroporto
                     }
 
                     Response.AddHeader("Content-Length", objArquivo.arquivo.Length.ToString());
-                    Response.AddHeader("content-disposition", "attachment;filename=" + nomeArquivo);
+                    Response.AddHeader("content-disposition", "attachment;filename=\"" + nomeArquivo + "\"");
                     if (!string.IsNullOrEmpty(Extension) && Extension.ToLower().Equals(".pdf"))
                     {
                         Response.ContentType = "application/pdf";
