@@ -274,6 +274,12 @@ namespace OBVARIX.Tests.Aeroporto
                 Assert.Contains("Operação realizada com sucesso.", site.Html);
                 Assert.Equal(140m, Consultar<decimal>("SELECT baglivre FROM sig_diariotrechocomb WHERE seqvoodia = {0}", voo.SeqVooDia));
                 Assert.Equal(18m, Consultar<decimal>("SELECT paxadt FROM sig_diariotrechocombsecao WHERE seqvoodia = {0} AND secao = 1", voo.SeqVooDia));
+
+                // Uma linha de cnx.-out cujo destino não é um aeroporto cadastrado fica de fora, sem derrubar o envio.
+                site.Get("Aeroporto/importardadosvoo.aspx?seqvoodia=" + voo.SeqVooDia + "&seqtrecho=1");
+                site.ClicarComArquivo("btnEnviarArquivo", "fileUploadDocumentos", "voo.csv", Encoding.UTF8.GetBytes("4;" + dia + ";4321;CGH;AEX;0;3;0;3;3;0;0;;5555;CGH;ZZZ;3;10;0;3;0;0\n"));
+                site.Clicar("btnConfirmarImportacao");
+                Assert.Contains("Operação realizada com sucesso.", site.Html);
             }
         }
 

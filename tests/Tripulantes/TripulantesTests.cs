@@ -269,6 +269,12 @@ namespace OBVARIX.Tests.Tripulantes
 
                 site.Get("Tripulantes/Home.aspx");
                 Assert.Equal("/Tripulantes/Home.aspx", site.Caminho);
+
+                // Ordenada e atualizada, a lista ainda mostra o agrupamento (o cargo) do documento.
+                site.Get("Tripulantes/DocumentosTripulantes.aspx");
+                site.PostBack("gvDocTrip", "Sort$NomeArquivo");
+                site.Clicar("btnAtualizarLista");
+                Assert.Contains("<td>TST9</td>", site.Html);
             }
         }
 
