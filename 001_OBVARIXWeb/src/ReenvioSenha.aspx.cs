@@ -66,7 +66,7 @@ namespace OBVARIX.Web
                 }
                 else
                 {
-                    bool emailValido = true;
+                    bool nenhumEmailValido = true;
 
                     string[] listaEmail = tripulante.email.Split(new char[] { ';', ' ', ',', '/', '\\', '|' });
 
@@ -74,11 +74,11 @@ namespace OBVARIX.Web
                     {
                         if (Email.isValidEmail(email))
                         {
-                            emailValido = false;
+                            nenhumEmailValido = false;
                         }
                     }
 
-                    if (emailValido)
+                    if (nenhumEmailValido)
                     {
                         mensagemErro.Add("Não foi possível fazer o envio da senha para o usuário desejado. [59]");
                     }

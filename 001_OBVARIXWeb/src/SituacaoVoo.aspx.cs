@@ -40,8 +40,8 @@ namespace OBVARIX.Web
                 string sDataVoo = Request.QueryString["dataVoo"];
                 string origemVoo = Request.QueryString["origemVoo"];
 
-                int nDiaria = 0;
-                if(!int.TryParse(numeroVoo, out nDiaria))
+                int numeroVooInformado = 0;
+                if(!int.TryParse(numeroVoo, out numeroVooInformado))
                 {
                     Response.Write("Erro: número do voo inválido");
                     Response.End();
@@ -63,7 +63,7 @@ namespace OBVARIX.Web
                     return;
                 }
 
-                sig_diariotrecho trecho = objSituacaoVooBL.SelectSituacaoVoo(nDiaria, dDataVoo, origemVoo);
+                sig_diariotrecho trecho = objSituacaoVooBL.SelectSituacaoVoo(numeroVooInformado, dDataVoo, origemVoo);
 
                 if (trecho == null)
                 {

@@ -170,7 +170,7 @@ namespace OBVARIX.Web
                     var cliente = new RestSharp.RestClient(ConfigurationManager.AppSettings["ServidorObvarixApi"]);
                     var request = new RestSharp.RestRequest("api/versao", RestSharp.Method.GET);
                     
-                    var resposta = cliente.Execute<RetornoPedidoFolgaApi>(request).Data;
+                    var resposta = cliente.Execute<RetornoVersaoApi>(request).Data;
 
                     if (resposta == null || string.IsNullOrEmpty(resposta.NumeroVersao))
                     {
@@ -202,7 +202,7 @@ namespace OBVARIX.Web
             }
         }
 
-        public class RetornoPedidoFolgaApi
+        public class RetornoVersaoApi
         {
             public string NumeroVersao { get; internal set; }
         }

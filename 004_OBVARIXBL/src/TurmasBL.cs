@@ -109,9 +109,9 @@ namespace OBVARIX.BL
             objTurmaDAL.ExcluirTurmaTripulante(idTurma, idTripulante);
         }
 
-        public bool ExisteParticipanteTurma(int idTurma, int idTripulante)
+        public bool NaoExisteParticipanteTurma(int idTurma, int idTripulante)
         {
-            return objTurmaDAL.ExisteParticipanteTurma(idTurma, idTripulante);
+            return objTurmaDAL.NaoExisteParticipanteTurma(idTurma, idTripulante);
         }
 
         public List<sig_cargo> SelectCargoAll()
@@ -124,9 +124,9 @@ namespace OBVARIX.BL
             return objCidadeDAL.SelectBaseCidadeAll();
         }
 
-        public bool ExisteParticipanteTurmaHorarioConfiltante(int idTurma, int idTripulante)
+        public bool NaoExisteParticipanteTurmaHorarioConflitante(int idTurma, int idTripulante)
         {
-            return objTurmaDAL.ExisteParticipanteTurmaHorarioConfiltante(idTurma, idTripulante);
+            return objTurmaDAL.NaoExisteParticipanteTurmaHorarioConflitante(idTurma, idTripulante);
         }
     }
 }

@@ -32,7 +32,7 @@ namespace OBVARIX.DAL
                 string novaSenha = GerarSenha();
                 //Completar a senha até uma quantidade fixa e
                 //criptografar a senha
-                string novaSenhaCriptografar = CriptografarSenha(novaSenha);
+                string novaSenhaCriptografada = CriptografarSenha(novaSenha);
                 //Atualizar a senha atual do Tripulante
                 var reenvioTripulanteQuery = from t in dcObvarix.sig_tripulantes
                                              where t.seqtripulante
@@ -41,7 +41,7 @@ namespace OBVARIX.DAL
                                              select t;
                 foreach (sig_tripulante t in reenvioTripulanteQuery.ToList())
                 {
-                    t.senha = novaSenhaCriptografar;
+                    t.senha = novaSenhaCriptografada;
                     //O sistema obriga o Tripulante a realizar a alteração de senha na próxima vez que 
                     //ele acessar o sistema
                     t.flgaltera = 'S';
@@ -186,36 +186,36 @@ namespace OBVARIX.DAL
 
         private string CriptografarSenha(string senha)
         {
-            string senhaCacho = senha;
+            string senhaCompletada = senha;
             int complementElemento = 70;
-            while (senhaCacho.Length < 20)
+            while (senhaCompletada.Length < 20)
             {
-                senhaCacho = senhaCacho + Convert.ToChar(complementElemento).ToString();
+                senhaCompletada = senhaCompletada + Convert.ToChar(complementElemento).ToString();
                 complementElemento = complementElemento + 1;
             }
             
             StringBuilder senhaCriptografada = new StringBuilder();
 
-            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCacho[0]) + 1));
-            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCacho[1]) - 2));
-            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCacho[2]) + 3));
-            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCacho[3]) - 4));
-            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCacho[4]) + 5));
-            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCacho[5]) - 1));
-            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCacho[6]) + 2));
-            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCacho[7]) - 3));
-            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCacho[8]) + 4));
-            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCacho[9]) - 5));
-            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCacho[10]) + 1));
-            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCacho[11]) - 2));
-            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCacho[12]) + 3));
-            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCacho[13]) - 4));
-            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCacho[14]) + 5));
-            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCacho[15]) - 1));
-            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCacho[16]) + 2));
-            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCacho[17]) - 3));
-            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCacho[18]) + 4));
-            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCacho[19]) - 5));
+            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCompletada[0]) + 1));
+            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCompletada[1]) - 2));
+            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCompletada[2]) + 3));
+            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCompletada[3]) - 4));
+            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCompletada[4]) + 5));
+            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCompletada[5]) - 1));
+            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCompletada[6]) + 2));
+            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCompletada[7]) - 3));
+            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCompletada[8]) + 4));
+            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCompletada[9]) - 5));
+            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCompletada[10]) + 1));
+            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCompletada[11]) - 2));
+            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCompletada[12]) + 3));
+            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCompletada[13]) - 4));
+            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCompletada[14]) + 5));
+            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCompletada[15]) - 1));
+            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCompletada[16]) + 2));
+            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCompletada[17]) - 3));
+            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCompletada[18]) + 4));
+            senhaCriptografada.Append(Convert.ToChar(Convert.ToInt32(senhaCompletada[19]) - 5));
 
             return senhaCriptografada.ToString().ToUpper();
         }

@@ -46,14 +46,14 @@ namespace OBVARIX.DAL
             var CombAtual = new Hashtable();
             foreach (var comb in combs)
             {
-                var CTDs = (from DTCS in dcObvarix.sig_diariotrechocombsecaos
+                var secoesCombinada = (from DTCS in dcObvarix.sig_diariotrechocombsecaos
                             where DTCS.seqvoodia == comb.seqvoodia && DTCS.seqtrecho == comb.seqtrecho && DTCS.seqcombinada == comb.seqcombinada
                             select DTCS);
 
                 // Adults, children and infants include the transit (trc) and connecting (tran)
                 // counts. For example, 10 + 2 + 3 gives 15 adults. Staff add only their tran
                 // count, and deadheads and crew seats have no split.
-                var somaCombSecoes = (from DTCS in CTDs
+                var somaCombSecoes = (from DTCS in secoesCombinada
                                       group DTCS by new { DTCS.seqvoodia, DTCS.seqtrecho, DTCS.seqcombinada, DTCS.secao } into grp
                                       select new
                                       {

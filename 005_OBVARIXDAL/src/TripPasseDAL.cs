@@ -289,12 +289,12 @@ namespace OBVARIX.DAL
                 transacao = dcObvarix.Connection.BeginTransaction();
                 dcObvarix.Transaction = transacao;
 
-                var segPasse = dcObvarix.sig_trippasses.Single(r => r.seqpasse == seqPasse);
-                segPasse.dtcancelado = DateTime.Now;
+                var passe = dcObvarix.sig_trippasses.Single(r => r.seqpasse == seqPasse);
+                passe.dtcancelado = DateTime.Now;
 
                 // Reloads the row from the database but keeps the new dtcancelado. The concurrency
                 // check in SubmitChanges then compares against the current stored values.
-                dcObvarix.Refresh(RefreshMode.KeepCurrentValues, segPasse);
+                dcObvarix.Refresh(RefreshMode.KeepCurrentValues, passe);
                 dcObvarix.SubmitChanges();
 
                 //Buscando os dados do e-mail e obter o tripulante do passe
@@ -311,10 +311,10 @@ namespace OBVARIX.DAL
                                         })
                                         .First();
 
-                string codCargo = ObterCodCargoTripulante(segPasse.seqtripulante);
+                string codCargo = ObterCodCargoTripulante(passe.seqtripulante);
 
-                string conteudoEmail = GerarConteudoEmailCancelamentoPasse(segPasse, codCargo);
-                string assuntoEmail = GerarAssuntoEmailCancelamentoPasse(segPasse, codCargo);
+                string conteudoEmail = GerarConteudoEmailCancelamentoPasse(passe, codCargo);
+                string assuntoEmail = GerarAssuntoEmailCancelamentoPasse(passe, codCargo);
 
                 //recupera o leitor smtp ja incluindo a porta de acesso
                 OBVARIX.Common.Email email = null;
@@ -324,8 +324,8 @@ namespace OBVARIX.DAL
                     email = new OBVARIX.Common.Email(dadosEmail.smtpserver, dadosEmail.smtpserverlogin, dadosEmail.smtpserversenha);
 
                 //Enviando cancelamento
-                email.EnviarEmailPasse(segPasse.sig_aeroportoOrigem.email,
-                                       segPasse.sig_tripulante.email,
+                email.EnviarEmailPasse(passe.sig_aeroportoOrigem.email,
+                                       passe.sig_tripulante.email,
                                        assuntoEmail, conteudoEmail,
                                        dadosEmail.passeemailfrom,
                                        dadosEmail.passeemailto);

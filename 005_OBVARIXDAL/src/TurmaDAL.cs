@@ -148,7 +148,7 @@ namespace OBVARIX.DAL
 
             dcObvarix.SubmitChanges();
         }
-        public bool ExisteParticipanteTurma(int idTurma, int idTripulante)
+        public bool NaoExisteParticipanteTurma(int idTurma, int idTripulante)
         {
             return dcObvarix.sig_turmatripulantes.Where(n => n.seqturma == idTurma && n.seqtripulante == idTripulante).FirstOrDefault() == null;
         }
@@ -157,7 +157,7 @@ namespace OBVARIX.DAL
         /// False quando o tripulante já está em outra turma cujo início e fim (data mais hora) se
         /// sobrepõem aos desta; uma turma que termina quando a outra começa não conflita.
         /// </summary>
-        public bool ExisteParticipanteTurmaHorarioConfiltante(int idTurma, int idTripulante)
+        public bool NaoExisteParticipanteTurmaHorarioConflitante(int idTurma, int idTripulante)
         {
             sig_turma turma = dcObvarix.sig_turmas.Where(n => n.seqturma == idTurma).First();
             DateTime inicio = turma.dtinicio.Date + turma.hrinicio.TimeOfDay, fim = turma.dtfim.Date + turma.hrfim.TimeOfDay;

@@ -273,29 +273,29 @@ namespace OBVARIX.Web.Aeroporto
                 int paxInfTran = Convert.ToInt32(DataBinder.Eval(e.Row.DataItem, "PAX_INF_TRAN"));
 
                 int paxAdt = paxEcTran - paxChdTran + paxEconomica - paxChd;
-                int paxChd2 = paxChd + paxChdTran;
-                int paxInf2 = paxInf + paxInfTran;
+                int paxChdTotal = paxChd + paxChdTran;
+                int paxInfTotal = paxInf + paxInfTran;
                 int paxGratis = paxPad + paxGrTran;
 
                 int paxTotal = paxEconomica + paxEcTran;
-                int bagTotal = bagLivre + bagLivreTran;
-                int bagExcesso2 = bagExcesso + bagExcessoTran;
-                int cargaTotal = cargaPaga + cargaPagaTran;
-                int cargaGratis2 = cargaGratis + cargaGratisTran;
+                int bagLivreTotal = bagLivre + bagLivreTran;
+                int bagExcessoTotal = bagExcesso + bagExcessoTran;
+                int cargaPagaTotal = cargaPaga + cargaPagaTran;
+                int cargaGratisTotal = cargaGratis + cargaGratisTran;
 
                 e.Row.Cells[1].Text = paxAdt.ToString();
-                e.Row.Cells[2].Text = paxChd2.ToString();
-                e.Row.Cells[3].Text = paxInf2.ToString();
+                e.Row.Cells[2].Text = paxChdTotal.ToString();
+                e.Row.Cells[3].Text = paxInfTotal.ToString();
                 e.Row.Cells[4].Text = paxTotal.ToString();
                 e.Row.Cells[5].Text = paxGratis.ToString();
                 e.Row.Cells[6].Text = paxDhc.ToString();
                 e.Row.Cells[7].Text = "<a href='../ASP2ASPX/ASPX2ASP.aspx?paginaDestino=conexoesinbound.asp%3fnrvoo%3d" + nrVoo.ToString() + "%26dtoper%3d" + dtOper.ToString("yyyy+MM+dd") + "%26seqaeropdest%3d" + seqAeropDest.ToString() + "%26seqvoodia%3d" + this.SeqVooDia.ToString() + "%26seqtrecho%3d" + this.SeqTrecho.ToString() + "'>" + paxTrc + "</a>";
 
-                e.Row.Cells[8].Text = bagTotal.ToString();
-                e.Row.Cells[9].Text = bagExcesso2.ToString();
+                e.Row.Cells[8].Text = bagLivreTotal.ToString();
+                e.Row.Cells[9].Text = bagExcessoTotal.ToString();
 
-                e.Row.Cells[10].Text = cargaTotal.ToString();
-                e.Row.Cells[11].Text = cargaGratis2.ToString();
+                e.Row.Cells[10].Text = cargaPagaTotal.ToString();
+                e.Row.Cells[11].Text = cargaGratisTotal.ToString();
             }
         }
 
@@ -342,13 +342,13 @@ namespace OBVARIX.Web.Aeroporto
             etapaCombinada.seqvoodia = this.SeqVooDia;
             etapaCombinada.seqtrecho = this.SeqTrecho;
             etapaCombinada.seqcombinada = this.SeqCombinada;
-            int bagLivre = 0;
-            int bagExcesso = 0;
+            int somaPesoBagagemCarga = 0;
+            int somaPesoPoroes = 0;
 
             if (int.TryParse(txtBagLivrePesoCnxIn.Text.Replace("_", "").Trim(), out intTmp))
             {
                 etapaCombinada.bagtrc = intTmp;
-                bagLivre += intTmp;
+                somaPesoBagagemCarga += intTmp;
             }
             else
             {
@@ -357,7 +357,7 @@ namespace OBVARIX.Web.Aeroporto
             if (int.TryParse(txtBagLivrePesoLocal.Text.Replace("_", "").Trim(), out intTmp))
             {
                 etapaCombinada.baglivre = intTmp + (int)etapaCombinada.bagtrc.Value;
-                bagLivre += intTmp;
+                somaPesoBagagemCarga += intTmp;
             }
             else
             {
@@ -367,7 +367,7 @@ namespace OBVARIX.Web.Aeroporto
             if (int.TryParse(txtBagExcessoPesoCnxIn.Text.Replace("_", "").Trim(), out intTmp))
             {
                 etapaCombinada.bagexcessotrc = intTmp;
-                bagLivre += intTmp;
+                somaPesoBagagemCarga += intTmp;
             }
             else
             {
@@ -376,7 +376,7 @@ namespace OBVARIX.Web.Aeroporto
             if (int.TryParse(txtBagExcessoPesoLocal.Text.Replace("_", "").Trim(), out intTmp))
             {
                 etapaCombinada.bagexcesso = intTmp + (int)etapaCombinada.bagexcessotrc.Value;
-                bagLivre += intTmp;
+                somaPesoBagagemCarga += intTmp;
             }
             else
             {
@@ -387,7 +387,7 @@ namespace OBVARIX.Web.Aeroporto
             if (int.TryParse(txtCargaPagaPesoCnxIn.Text.Replace("_", "").Trim(), out intTmp))
             {
                 etapaCombinada.cargatrc = intTmp;
-                bagLivre += intTmp;
+                somaPesoBagagemCarga += intTmp;
             }
             else
             {
@@ -396,7 +396,7 @@ namespace OBVARIX.Web.Aeroporto
             if (int.TryParse(txtCargaPagaPesoLocal.Text.Replace("_", "").Trim(), out intTmp))
             {
                 etapaCombinada.cargapaga = intTmp + (int)etapaCombinada.cargatrc.Value;
-                bagLivre += intTmp;
+                somaPesoBagagemCarga += intTmp;
             }
             else
             {
@@ -406,7 +406,7 @@ namespace OBVARIX.Web.Aeroporto
             if (int.TryParse(txtCargaGratisPesoCnxIn.Text.Replace("_", "").Trim(), out intTmp))
             {
                 etapaCombinada.cargagratistrc = intTmp;
-                bagLivre += intTmp;
+                somaPesoBagagemCarga += intTmp;
             }
             else
             {
@@ -415,7 +415,7 @@ namespace OBVARIX.Web.Aeroporto
             if (int.TryParse(txtCargaGratisPesoLocal.Text.Replace("_", "").Trim(), out intTmp))
             {
                 etapaCombinada.cargagratis = intTmp + (int)etapaCombinada.cargagratistrc.Value;
-                bagLivre += intTmp;
+                somaPesoBagagemCarga += intTmp;
             }
             else
             {
@@ -435,27 +435,27 @@ namespace OBVARIX.Web.Aeroporto
                 {
                     if (this.txtPorao1.Visible)
                     {
-                        etapaCombinada.porao1 = bagLivre;
+                        etapaCombinada.porao1 = somaPesoBagagemCarga;
                     }
                     else if (this.txtPorao2.Visible)
                     {
-                        etapaCombinada.porao2 = bagLivre;
+                        etapaCombinada.porao2 = somaPesoBagagemCarga;
                     }
                     else if (this.txtPorao3.Visible)
                     {
-                        etapaCombinada.porao3 = bagLivre;
+                        etapaCombinada.porao3 = somaPesoBagagemCarga;
                     }
                     else if (this.txtPorao4.Visible)
                     {
-                        etapaCombinada.porao4 = bagLivre;
+                        etapaCombinada.porao4 = somaPesoBagagemCarga;
                     }
                     else if (this.txtPorao5.Visible)
                     {
-                        etapaCombinada.porao5 = bagLivre;
+                        etapaCombinada.porao5 = somaPesoBagagemCarga;
                     }
                     else if (this.txtPorao6.Visible)
                     {
-                        etapaCombinada.porao6 = bagLivre;
+                        etapaCombinada.porao6 = somaPesoBagagemCarga;
                     }
                 }
                 else
@@ -463,35 +463,35 @@ namespace OBVARIX.Web.Aeroporto
                     if (this.txtPorao1.Visible && int.TryParse(this.txtPorao1.Text.Replace("_", "").Trim(), out intTmp))
                     {
                         etapaCombinada.porao1 = intTmp;
-                        bagExcesso += intTmp;
+                        somaPesoPoroes += intTmp;
                     }
                     if (this.txtPorao2.Visible && int.TryParse(this.txtPorao2.Text.Replace("_", "").Trim(), out intTmp))
                     {
                         etapaCombinada.porao2 = intTmp;
-                        bagExcesso += intTmp;
+                        somaPesoPoroes += intTmp;
                     }
                     if (this.txtPorao3.Visible && int.TryParse(this.txtPorao3.Text.Replace("_", "").Trim(), out intTmp))
                     {
                         etapaCombinada.porao3 = intTmp;
-                        bagExcesso += intTmp;
+                        somaPesoPoroes += intTmp;
                     }
                     if (this.txtPorao4.Visible && int.TryParse(this.txtPorao4.Text.Replace("_", "").Trim(), out intTmp))
                     {
                         etapaCombinada.porao4 = intTmp;
-                        bagExcesso += intTmp;
+                        somaPesoPoroes += intTmp;
                     }
                     if (this.txtPorao5.Visible && int.TryParse(this.txtPorao5.Text.Replace("_", "").Trim(), out intTmp))
                     {
                         etapaCombinada.porao5 = intTmp;
-                        bagExcesso += intTmp;
+                        somaPesoPoroes += intTmp;
                     }
                     if (this.txtPorao6.Visible && int.TryParse(this.txtPorao6.Text.Replace("_", "").Trim(), out intTmp))
                     {
                         etapaCombinada.porao6 = intTmp;
-                        bagExcesso += intTmp;
+                        somaPesoPoroes += intTmp;
                     }
 
-                    if (bagLivre != bagExcesso)
+                    if (somaPesoBagagemCarga != somaPesoPoroes)
                     {
                         erros.Add("O somatório do peso dos porões deve ser igual ao total dos pesos de bagagens e carga!");
                     }

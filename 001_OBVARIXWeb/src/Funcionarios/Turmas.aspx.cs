@@ -478,27 +478,27 @@ namespace OBVARIX.Web.Funcionarios
         {
             if (this.Page.IsValid)
             {
-                var turmaTusulante = new sig_turmatripulante() { };
-                turmaTusulante.seqturma = int.Parse(ViewState["seqturmaselecionada"].ToString());
+                var turmaTripulante = new sig_turmatripulante() { };
+                turmaTripulante.seqturma = int.Parse(ViewState["seqturmaselecionada"].ToString());
                 // decimal.Parse throws on the blank first item of ddlTripulante, so a crew member
                 // must be chosen. The value is then narrowed to int for both checks.
-                turmaTusulante.seqtripulante = decimal.Parse(ddlTripulante.SelectedValue);
+                turmaTripulante.seqtripulante = decimal.Parse(ddlTripulante.SelectedValue);
                 // The participant is added only when both checks return true. A false from either
                 // one shows its message and returns before anything is saved.
-                if (!objTurmasBL.ExisteParticipanteTurma(turmaTusulante.seqturma, (int)turmaTusulante.seqtripulante))
+                if (!objTurmasBL.NaoExisteParticipanteTurma(turmaTripulante.seqturma, (int)turmaTripulante.seqtripulante))
                 {
                     MostrarMensagem("Tripulante selecionado já faz parte dessa turma.");
                     return;
                 }
-                if (!objTurmasBL.ExisteParticipanteTurmaHorarioConfiltante(turmaTusulante.seqturma, (int)turmaTusulante.seqtripulante))
+                if (!objTurmasBL.NaoExisteParticipanteTurmaHorarioConflitante(turmaTripulante.seqturma, (int)turmaTripulante.seqtripulante))
                 {
                     MostrarMensagem("Tripulante selecionado já está cadastrado em outra turma com horário conflitante.");
                     return;
                 }
 
-                turmaTusulante.codfuncaobordo = ddlFuncao.SelectedValue;
-                turmaTusulante.observacao = txtObervacaoParticipante.Text;
-                objTurmasBL.IncluirParticipante(turmaTusulante);
+                turmaTripulante.codfuncaobordo = ddlFuncao.SelectedValue;
+                turmaTripulante.observacao = txtObervacaoParticipante.Text;
+                objTurmasBL.IncluirParticipante(turmaTripulante);
 
                 // Reloads the participant list and rebinds the class grid with the current
                 // filters, so the search view is current when the user goes back.
