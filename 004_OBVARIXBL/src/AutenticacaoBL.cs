@@ -25,7 +25,7 @@ namespace OBVARIX.BL
 
             if(perfil == "1")
             {
-                sig_usuario objAcesso = (sig_usuario)objUsuarioDAL.LogarFuncionario(login, CriptografaSenha(senha));
+                sig_usuario objAcesso = objUsuarioDAL.LogarFuncionario(login, CriptografaSenha(senha));
 
                 if (objAcesso != null)
                 {
@@ -43,7 +43,7 @@ namespace OBVARIX.BL
             {
                 sig_tripcargo objCargo = new sig_tripcargo();
                 sig_tripfuncaotrip objFuncaoTrip = new sig_tripfuncaotrip();
-                sig_tripulante objAcesso = (sig_tripulante)objUsuarioDAL.LogarTripulante(login, CriptografaSenha(senha), objCargo, objFuncaoTrip);
+                sig_tripulante objAcesso = objUsuarioDAL.LogarTripulante(login, CriptografaSenha(senha), objCargo, objFuncaoTrip);
 
                 if (objAcesso != null)
                 {
@@ -68,7 +68,7 @@ namespace OBVARIX.BL
             }
             else if (perfil == "3")
             {
-                var objAcesso = (sig_usuarioaerop)objUsuarioDAL.LogarAeroporto(login, CriptografaSenha(senha));
+                var objAcesso = objUsuarioDAL.LogarAeroporto(login, CriptografaSenha(senha));
 
                 if (objAcesso != null)
                 {

@@ -30,8 +30,8 @@ namespace OBVARIX.DAL
             where DT.seqvoodia == combinada.seqvoodia && DT.seqtrecho == combinada.seqtrecho
             select new
             {
-                paxpago = (decimal?)DT.paxpago ?? 0,
-                paxpad = (decimal?)DT.paxpad ?? 0,
+                paxpago = DT.paxpago ?? 0,
+                paxpad = DT.paxpad ?? 0,
                 baglivre = (decimal?)DT.baglivre,
                 bagexcesso = (decimal?)DT.bagexcesso,
                 cargapaga = (decimal?)DT.cargapaga,

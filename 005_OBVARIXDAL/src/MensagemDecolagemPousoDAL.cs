@@ -190,7 +190,7 @@ namespace OBVARIX.DAL
             try
             {
                 FusoValorDAL dalFuso = new FusoValorDAL();
-                sig_fusovalor objFuso = dalFuso.SelectFusoValorBySeqVooDia(Convert.ToInt32(seqVooDia));
+                sig_fusovalor objFuso = dalFuso.SelectFusoValorBySeqVooDia(seqVooDia);
                 double doubleFuso = 0;
                 // Como na MVT arr, sem fuso (ou fuso 0) os horários vão como gravados.
                 if ((objFuso != null) && (objFuso.fuso != 0))
@@ -316,7 +316,7 @@ namespace OBVARIX.DAL
             try
             {
                 FusoValorDAL dalFuso = new FusoValorDAL();
-                sig_fusovalor objFuso = dalFuso.SelectFusoValorBySeqVooDia(Convert.ToInt32(seqVooDia));
+                sig_fusovalor objFuso = dalFuso.SelectFusoValorBySeqVooDia(seqVooDia);
                 double doubleFuso = 0;
                 // A missing fuso row and a fuso of 0 are treated the same: the times go out
                 // exactly as stored.

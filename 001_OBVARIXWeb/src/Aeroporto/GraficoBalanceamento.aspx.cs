@@ -65,14 +65,14 @@ namespace OBVARIX.Web.Aeroporto
                         serie.Points.AddXY(aeroenv.valorcg, aeroenv.peso);
 
                         if (aeroenv.valorcg > valorCGMaior)
-                            valorCGMaior = (decimal)aeroenv.valorcg;
+                            valorCGMaior = aeroenv.valorcg;
                         if (aeroenv.valorcg < valorCGMenor)
-                            valorCGMenor = (decimal)aeroenv.valorcg;
+                            valorCGMenor = aeroenv.valorcg;
 
                         if (aeroenv.peso > valorPesoMaior)
-                            valorPesoMaior = (decimal)aeroenv.peso;
+                            valorPesoMaior = aeroenv.peso;
                         if (aeroenv.peso < valorPesoMenor)
-                            valorPesoMenor = (decimal)aeroenv.peso;
+                            valorPesoMenor = aeroenv.peso;
                     }
 
                     if (serie != null)
@@ -110,14 +110,14 @@ namespace OBVARIX.Web.Aeroporto
                             serie.Points.AddXY(dispatchPasseiroCG.valorcg, dispatchPasseiroCG.peso);
 
                             if (dispatchPasseiroCG.valorcg > valorCGMaior)
-                                valorCGMaior = (decimal)dispatchPasseiroCG.valorcg;
+                                valorCGMaior = dispatchPasseiroCG.valorcg;
                             if (dispatchPasseiroCG.valorcg < valorCGMenor)
-                                valorCGMenor = (decimal)dispatchPasseiroCG.valorcg;
+                                valorCGMenor = dispatchPasseiroCG.valorcg;
 
                             if (dispatchPasseiroCG.peso > valorPesoMaior)
-                                valorPesoMaior = (decimal)dispatchPasseiroCG.peso;
+                                valorPesoMaior = dispatchPasseiroCG.peso;
                             if (dispatchPasseiroCG.peso < valorPesoMenor)
-                                valorPesoMenor = (decimal)dispatchPasseiroCG.peso;
+                                valorPesoMenor = dispatchPasseiroCG.peso;
                         }
 
                         this.ChartBalanceamento.Series.Add(serie);

@@ -430,7 +430,7 @@ namespace OBVARIX.Web.Funcionarios
                 sig_arquivo objArquivo = new sig_arquivo();
 
                 // byte[] converts implicitly to the LINQ to SQL Binary type.
-                objArquivo.arquivo = (Binary)abytArquivo;
+                objArquivo.arquivo = abytArquivo;
                 objArquivo.nomearquivo = nomeArquivo;
                 objArquivo.seqarquivogrupo = Convert.ToDecimal(ddlArquivoGrupo.SelectedValue);
                 objArquivo.dtarquivo = DateTime.Now;

@@ -295,7 +295,7 @@ namespace OBVARIX.Web.Tripulantes
 
         private string AeronavePrefixo
         {
-            get { return ViewState["AeronavePrefixo"] != null ? (string)ViewState["AeronavePrefixo"].ToString() : null; }
+            get { return ViewState["AeronavePrefixo"] != null ? ViewState["AeronavePrefixo"].ToString() : null; }
             set { ViewState["AeronavePrefixo"] = value; }
         }
 
