@@ -73,9 +73,9 @@ namespace OBVARIX.Web.Tripulantes
                 }
 
                 ddlModos.Items.Add(new ListItem(ObterTraducao("Escala_Hora"), "Hr"));
-                // Company 14 gets only the hour mode. Hours is the first item and the default for
+                // SIDERAL gets only the hour mode. Hours is the first item and the default for
                 // everyone.
-                if (Empresa != 14)
+                if (Empresa != (int)EmpresasEnum.SIDERAL)
                 {
                     ddlModos.Items.Add(new ListItem(ObterTraducao("Escala_Km"), "Km"));
                 }

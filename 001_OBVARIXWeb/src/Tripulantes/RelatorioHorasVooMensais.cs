@@ -105,7 +105,7 @@ namespace OBVARIX.Web.Tripulantes
 
                 List<HorasVooMensaisDTO> listHorasVooMensais = new List<HorasVooMensaisDTO>();
 
-                if(Int32.Parse(Session["Empresa"].ToString()) != 1)
+                if(Int32.Parse(Session["Empresa"].ToString()) != (int)EmpresasEnum.AVIANCA)
                 {
                     var ehTripulacao = false;
                     listHorasVooMensais = objHorasVooMensaisBL.ObterHorasVooMensaisFechado(member, ano, ehTripulacao);
