@@ -451,7 +451,6 @@ namespace OBVARIX.Web.Tripulantes
                 objDocumentosBL.ObterNumeroMesesExibicaoBasica();
 
                 //Popular dropdownlist dos Itens de filtros
-                //Font: GED - 102
                 ddlFiltros.Items.Add(new System.Web.UI.WebControls.ListItem(ObterTraducao("DocumentosTripulantes_ListaFiltroObrigatoriosNaoLidos"), "1"));
                 ddlFiltros.Items.Add(new System.Web.UI.WebControls.ListItem(ObterTraducao("DocumentosTripulantes_ListaFiltroObrigatorios"), "3"));
                 ddlFiltros.Items.Add(new System.Web.UI.WebControls.ListItem(ObterTraducao("DocumentosTripulantes_ListaFiltroNaoObrigatorios"), "4"));

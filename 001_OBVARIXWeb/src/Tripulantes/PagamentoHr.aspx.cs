@@ -17,7 +17,6 @@ namespace OBVARIX.Web.Tripulantes
 {
     public partial class PagamentoHr : OBVARIX.Web.Base.BasePage
     {
-        /// [RF0002|RF0014|RN0002]
         /// Carrega a página de Pagamento de Horas noturnas do Tripulante
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -190,7 +189,7 @@ namespace OBVARIX.Web.Tripulantes
             this.rptPagamentos.DataBind();
         }
 
-        // BEGIN [RF0014] -- Horas de Voo - Horas Trip. - Pag. Hrs. noturnas
+        // Horas de Voo - Horas Trip. - Pag. Hrs. noturnas
         protected string ObterTotalHoraVooDiurna()
         {
             // These values are set only by btnPesquisar_Click. Before a search that returned
@@ -237,7 +236,5 @@ namespace OBVARIX.Web.Tripulantes
         {
             return Session["ATIV_TOTAL_GERAL"].ToString();
         }
-
-        // END [RF0014]
     }
 }
