@@ -9,7 +9,6 @@ using OBVARIX.Common;
 using OBVARIX.DataLinqLayer;
 using OBVARIX.DTO;
 using static OBVARIX.DataLinqLayer.OBVARIXDataContext;
-using d = System.Decimal;
 
 #endregion
 

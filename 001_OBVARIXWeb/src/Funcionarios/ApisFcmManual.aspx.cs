@@ -64,7 +64,6 @@ namespace OBVARIX.Web.Funcionarios
         {
             var client = new RestClient(ConfigurationManager.AppSettings["ServidorObvarixApi"]);
             var request = new RestRequest("api/apisfcm/", Method.POST);
-            var objBL = new DocumentosBL();
             int numeroVoo = 0;
             // TryParse leaves numeroVoo at 0 when the text is not an integer, so a non-numeric
             // flight number is sent as 0.
@@ -79,8 +78,7 @@ namespace OBVARIX.Web.Funcionarios
                 DataVoo = DateTime.Parse(txtDataReferencia.Text).Date
             });
 
-            var retorno = new ApisFcmSaida();
-            retorno = client.Execute<ApisFcmSaida>(request).Data;
+            var retorno = client.Execute<ApisFcmSaida>(request).Data;
             // Data is null when the call fails or the body cannot be read as ApisFcmSaida. In that
             // case the user only gets a retry message.
             if (retorno == null)

@@ -104,9 +104,8 @@ namespace OBVARIX.Web.Funcionarios
                 DatRef = DateTime.Parse(txtDataReferencia.Text)
             });
 
-            var retorno = new ApisMclSaida();
             // A null Data means the call failed or the reply could not be read as ApisMclSaida.
-            retorno = client.Execute<ApisMclSaida>(request).Data;
+            var retorno = client.Execute<ApisMclSaida>(request).Data;
             if (retorno == null)
             {
                 MostrarMensagem("Erro ao acessar o OBVARIX API. Por favor tente novamente em breve." +

@@ -153,8 +153,7 @@ namespace OBVARIX.Web.Funcionarios
                 Chave = "<api-key>"
             });
 
-            var retorno = new RetornoViagemApi();
-            retorno = client.Execute<RetornoViagemApi>(request).Data;
+            var retorno = client.Execute<RetornoViagemApi>(request).Data;
             // A null reply shows nothing to the user. [ERR001] sends the user to default.aspx, and
             // any other non-OK text shows MensagemCliente.
             if (retorno != null)

@@ -121,9 +121,8 @@ namespace OBVARIX.Web.Tripulantes
 
                     else if (ano == 2018)
                     {
-                        List<HorasVooMensaisDTO> listAux = new List<HorasVooMensaisDTO>();
                         listHorasVooMensais = objHorasVooMensaisBL.ObterHorasVooMensaisFechado(member, ano, ehTripulacao);
-                        listAux = objHorasVooMensaisBL.ObterHorasVooMensais(member, ano, ehTripulacao);
+                        List<HorasVooMensaisDTO> listAux = objHorasVooMensaisBL.ObterHorasVooMensais(member, ano, ehTripulacao);
 
                         foreach (var item in listHorasVooMensais)
                         {
