@@ -69,7 +69,7 @@ class Session
                 var (type, status, data) = Read();
                 if (data == null) break;
                 if ((status & 0x08) != 0 && tx != null) { tx.Rollback(); tx = null; } // RESETCONNECTION do pool
-                var o = new W();
+                var o = new EscritorTds();
                 switch (type)
                 {
                     case 0x12: PreLogin(o); break;
@@ -127,7 +127,7 @@ class Session
         }
     }
 
-    void PreLogin(W o)
+    void PreLogin(EscritorTds o)
     {
         // VERSION, ENCRYPTION = NOT_SUP, INSTOPT, MARS = off
         byte[] opts = { 0, 1, 2, 4 }; byte[][] vals = { new byte[] { 11, 0, 0x0C, 0x38, 0, 0 }, new byte[] { 2 }, new byte[] { 0 }, new byte[] { 0 } };
@@ -141,7 +141,7 @@ class Session
         foreach (var v in vals) o.Bytes(v);
     }
 
-    void Login(byte[] d, W o)
+    void Login(byte[] d, EscritorTds o)
     {
         packetSize = Math.Clamp((int)BitConverter.ToUInt32(d, 8), 512, 32767);
         pg = new NpgsqlConnection(Program.PgConn);
@@ -159,16 +159,16 @@ class Session
 
     static int SkipHeaders(byte[] d) => (int)BitConverter.ToUInt32(d, 0);
 
-    void Batch(byte[] d, W o)
+    void Batch(byte[] d, EscritorTds o)
     {
         string sql = Encoding.Unicode.GetString(d, SkipHeaders(d), d.Length - SkipHeaders(d));
         Execute(sql, new List<NpgsqlParameter>(), o, false);
         o.Done(0xFD, 0, 0, 0);
     }
 
-    void Rpc(byte[] d, W o)
+    void Rpc(byte[] d, EscritorTds o)
     {
-        var r = new R(d, SkipHeaders(d));
+        var r = new LeitorRpc(d, SkipHeaders(d));
         int nameLen = r.U16();
         string proc = nameLen == 0xFFFF ? (r.U16() == 10 ? "sp_executesql" : "?") : r.Str(nameLen);
         r.U16(); // option flags
@@ -196,9 +196,9 @@ class Session
         o.Done(0xFE, 0, 0, 0);
     }
 
-    void Tm(byte[] d, W o)
+    void Tm(byte[] d, EscritorTds o)
     {
-        var r = new R(d, SkipHeaders(d));
+        var r = new LeitorRpc(d, SkipHeaders(d));
         int req = r.U16();
         try
         {
@@ -222,7 +222,7 @@ class Session
         o.Done(0xFD, 0, 0, 0);
     }
 
-    void Begin(W o)
+    void Begin(EscritorTds o)
     {
         tx = pg.BeginTransaction(System.Data.IsolationLevel.ReadCommitted);
         txId = Interlocked.Increment(ref txCounter);
@@ -230,7 +230,7 @@ class Session
     }
 
     // Executa cada comando do lote; para no primeiro erro (devolvido como token ERROR -> SqlException).
-    void Execute(string tsql, List<NpgsqlParameter> prms, W o, bool inProc)
+    void Execute(string tsql, List<NpgsqlParameter> prms, EscritorTds o, bool inProc)
     {
         byte done = (byte)(inProc ? 0xFF : 0xFD);
         List<Tsql.Stmt> stmts;
@@ -280,15 +280,15 @@ class Session
         }
     }
 
-    enum K { Int, Dec, NVar, NChar, Date, Bit, Flt, Bin }
+    enum TipoColuna { Int, Dec, NVar, NChar, Date, Bit, Flt, Bin }
 
     // Escreve COLMETADATA + ROWs; devolve o número de linhas.
-    long Result(NpgsqlDataReader rd, W o)
+    long Result(NpgsqlDataReader rd, EscritorTds o)
     {
         int n = rd.FieldCount;
         var rows = new List<object[]>();
         while (rd.Read()) { var v = new object[n]; rd.GetValues(v); rows.Add(v); }
-        var kind = new K[n]; var size = new int[n]; var prec = new byte[n]; var scale = new byte[n];
+        var kind = new TipoColuna[n]; var size = new int[n]; var prec = new byte[n]; var scale = new byte[n];
         for (int i = 0; i < n; i++)
         {
             var ft = rd.GetFieldType(i);
@@ -296,22 +296,22 @@ class Session
             var m = System.Text.RegularExpressions.Regex.Match(dn, @"\((\d+)(?:,\s*(\d+))?\)");
             var vals = rows.Select(r => r[i]).Where(v => v is not DBNull);
             if (ft == typeof(int) || ft == typeof(short) || ft == typeof(long) || ft == typeof(byte))
-            { kind[i] = K.Int; size[i] = ft == typeof(short) ? 2 : ft == typeof(long) && vals.Any(v => (long)v is > int.MaxValue or < int.MinValue) ? 8 : 4; }
+            { kind[i] = TipoColuna.Int; size[i] = ft == typeof(short) ? 2 : ft == typeof(long) && vals.Any(v => (long)v is > int.MaxValue or < int.MinValue) ? 8 : 4; }
             else if (ft == typeof(decimal))
             {
-                kind[i] = K.Dec;
+                kind[i] = TipoColuna.Dec;
                 if (m.Success) { prec[i] = byte.Parse(m.Groups[1].Value); scale[i] = m.Groups[2].Success ? byte.Parse(m.Groups[2].Value) : (byte)0; }
                 else { prec[i] = 38; scale[i] = (byte)vals.Select(v => (int)((decimal)v).Scale).DefaultIfEmpty(0).Max(); }
                 size[i] = prec[i] <= 9 ? 5 : prec[i] <= 19 ? 9 : prec[i] <= 28 ? 13 : 17;
             }
-            else if (ft == typeof(DateTime)) kind[i] = K.Date;
-            else if (ft == typeof(bool)) kind[i] = K.Bit;
-            else if (ft == typeof(double) || ft == typeof(float)) { kind[i] = K.Flt; size[i] = ft == typeof(float) ? 4 : 8; }
-            else if (ft == typeof(byte[])) kind[i] = K.Bin;
+            else if (ft == typeof(DateTime)) kind[i] = TipoColuna.Date;
+            else if (ft == typeof(bool)) kind[i] = TipoColuna.Bit;
+            else if (ft == typeof(double) || ft == typeof(float)) { kind[i] = TipoColuna.Flt; size[i] = ft == typeof(float) ? 4 : 8; }
+            else if (ft == typeof(byte[])) kind[i] = TipoColuna.Bin;
             else
             {
                 for (int j = 0; j < rows.Count; j++) if (rows[j][i] is not DBNull and not string) rows[j][i] = Convert.ToString(rows[j][i], System.Globalization.CultureInfo.InvariantCulture);
-                kind[i] = dn.StartsWith("character(") ? K.NChar : K.NVar;
+                kind[i] = dn.StartsWith("character(") ? TipoColuna.NChar : TipoColuna.NVar;
                 size[i] = m.Success && !dn.StartsWith("numeric") ? int.Parse(m.Groups[1].Value) : vals.Select(v => v.ToString().Length).DefaultIfEmpty(0).Max() <= 4000 ? 4000 : -1;
                 if (size[i] > 4000) size[i] = -1;
             }
@@ -322,14 +322,14 @@ class Session
             o.I32(0); o.U16(0x01);
             switch (kind[i])
             {
-                case K.Int: o.B(0x26); o.B((byte)size[i]); break;
-                case K.Dec: o.B(0x6A); o.B((byte)size[i]); o.B(prec[i]); o.B(scale[i]); break;
-                case K.NVar: o.B(0xE7); o.U16(size[i] < 0 ? 0xFFFF : size[i] * 2); o.Bytes(Collation); break;
-                case K.NChar: o.B(0xEF); o.U16(size[i] * 2); o.Bytes(Collation); break;
-                case K.Date: o.B(0x6F); o.B(8); break;
-                case K.Bit: o.B(0x68); o.B(1); break;
-                case K.Flt: o.B(0x6D); o.B((byte)size[i]); break;
-                case K.Bin: o.B(0xA5); o.U16(0xFFFF); break;
+                case TipoColuna.Int: o.B(0x26); o.B((byte)size[i]); break;
+                case TipoColuna.Dec: o.B(0x6A); o.B((byte)size[i]); o.B(prec[i]); o.B(scale[i]); break;
+                case TipoColuna.NVar: o.B(0xE7); o.U16(size[i] < 0 ? 0xFFFF : size[i] * 2); o.Bytes(Collation); break;
+                case TipoColuna.NChar: o.B(0xEF); o.U16(size[i] * 2); o.Bytes(Collation); break;
+                case TipoColuna.Date: o.B(0x6F); o.B(8); break;
+                case TipoColuna.Bit: o.B(0x68); o.B(1); break;
+                case TipoColuna.Flt: o.B(0x6D); o.B((byte)size[i]); break;
+                case TipoColuna.Bin: o.B(0xA5); o.U16(0xFFFF); break;
             }
             string name = rd.GetName(i);
             if (name == "?column?") name = "";
@@ -344,13 +344,13 @@ class Session
                 bool nul = v is DBNull;
                 switch (kind[i])
                 {
-                    case K.Int:
+                    case TipoColuna.Int:
                         if (nul) { o.B(0); break; }
                         o.B((byte)size[i]);
                         long l = Convert.ToInt64(v);
                         if (size[i] == 2) o.Bytes(BitConverter.GetBytes((short)l)); else if (size[i] == 4) o.I32((int)l); else o.I64(l);
                         break;
-                    case K.Dec:
+                    case TipoColuna.Dec:
                         {
                             if (nul) { o.B(0); break; }
                             decimal dv = (decimal)v;
@@ -363,13 +363,13 @@ class Session
                             var buf = new byte[size[i] - 1]; Array.Copy(mb, buf, Math.Min(mb.Length, buf.Length)); o.Bytes(buf);
                             break;
                         }
-                    case K.NVar:
-                    case K.NChar:
+                    case TipoColuna.NVar:
+                    case TipoColuna.NChar:
                         if (size[i] < 0) o.Plp(nul ? null : Encoding.Unicode.GetBytes((string)v));
                         else if (nul) o.U16(0xFFFF);
                         else { var b = Encoding.Unicode.GetBytes((string)v); o.U16(b.Length); o.Bytes(b); }
                         break;
-                    case K.Date:
+                    case TipoColuna.Date:
                         {
                             if (nul) { o.B(0); break; }
                             var dt = (DateTime)v;
@@ -379,13 +379,13 @@ class Session
                             o.B(8); o.I32(days); o.I32(ticks);
                             break;
                         }
-                    case K.Bit: if (nul) o.B(0); else { o.B(1); o.B((byte)((bool)v ? 1 : 0)); } break;
-                    case K.Flt:
+                    case TipoColuna.Bit: if (nul) o.B(0); else { o.B(1); o.B((byte)((bool)v ? 1 : 0)); } break;
+                    case TipoColuna.Flt:
                         if (nul) { o.B(0); break; }
                         o.B((byte)size[i]);
                         o.Bytes(size[i] == 4 ? BitConverter.GetBytes(Convert.ToSingle(v)) : BitConverter.GetBytes(Convert.ToDouble(v)));
                         break;
-                    case K.Bin: o.Plp(nul ? null : (byte[])v); break;
+                    case TipoColuna.Bin: o.Plp(nul ? null : (byte[])v); break;
                 }
             }
         }
@@ -394,10 +394,10 @@ class Session
 }
 
 // Leitor dos parâmetros de RPC (TYPE_INFO + valor), convertidos para o Npgsql.
-class R
+class LeitorRpc
 {
     readonly byte[] d; public int Pos;
-    public R(byte[] data, int pos) { d = data; Pos = pos; }
+    public LeitorRpc(byte[] data, int pos) { d = data; Pos = pos; }
     public byte B() => d[Pos++];
     public int U16() { int v = BitConverter.ToUInt16(d, Pos); Pos += 2; return v; }
     public int I32() { int v = BitConverter.ToInt32(d, Pos); Pos += 4; return v; }
@@ -491,7 +491,7 @@ class R
 }
 
 // Escritor dos tokens da resposta (little-endian).
-class W
+class EscritorTds
 {
     readonly MemoryStream ms = new();
     public void B(byte b) => ms.WriteByte(b);
