@@ -340,7 +340,6 @@ namespace OBVARIX.Web.Tripulantes
                 // Produces text such as "NomeArquivo DESC". The sort expression must be a column
                 // name of dtDocTrip.
                 dataView.Sort = direction;
-                gvDocTrip.DataSource = dataView;
             }
 
             {
