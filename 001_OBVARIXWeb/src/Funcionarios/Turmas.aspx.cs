@@ -180,17 +180,16 @@ namespace OBVARIX.Web.Funcionarios
         }
 
         /// <summary>
-        /// Rebinds gvTurmas from a fresh query, using the current filter fields and sort, before
-        /// reading DataKeys. CommandArgument is only a row index, so the key read is whatever that
-        /// query puts at that position. If the period fields fail validation, CarregarGridTurmas
-        /// returns without rebinding, and the keys from the previous bind are read instead.
+        /// Reads the clicked row's key from the DataKeys of the grid the user saw, then rebinds
+        /// gvTurmas from a fresh query, using the current filter fields and sort. CommandArgument
+        /// is only a row index, so the key is read before the rebind can move rows.
         /// </summary>
         private int ObterDadosSelecaoTurma(GridViewCommandEventArgs e)
         {
             var index = int.Parse(e.CommandArgument.ToString());
+            int seqTurmaSelecionada = int.Parse(gvTurmas.DataKeys[index]["SeqTurma"].ToString());
             dtTurmas = null;
             CarregarGridTurmas();
-            int seqTurmaSelecionada = int.Parse(gvTurmas.DataKeys[index]["SeqTurma"].ToString());
             // The selected class key lives in ViewState. btnGravarParticipante_Click and
             // btnEditar_Click parse it back and throw if it was never set.
             ViewState["seqturmaselecionada"] = seqTurmaSelecionada;
