@@ -11,6 +11,7 @@ using OBVARIX.Web.Base;
 using OBVARIX.DataLinqLayer;
 using System.Security.Cryptography;
 using System.Text;
+using System.Configuration;
 
 namespace OBVARIX.Web
 {
@@ -30,7 +31,7 @@ namespace OBVARIX.Web
                     return;
                 }
 
-                if (!CalculateMD5Hash(DateTime.Now.ToString("yyyy-MM-dd") + "abcde").ToUpper().Equals(senha.ToUpper())) 
+                if (!CalculateMD5Hash(DateTime.Now.ToString("yyyy-MM-dd") + ConfigurationManager.AppSettings["SenhaSituacaoVoo"]).ToUpper().Equals(senha.ToUpper())) 
                 {
                     Server.Transfer("Default.aspx");
                     return;

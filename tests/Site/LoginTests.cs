@@ -138,7 +138,7 @@ namespace OBVARIX.Tests.Site
         {
             var voo = DadosAeroporto.NovoVoo(8765);
             Executar("UPDATE sig_diariotrecho SET partidaest = {1}, observacao = 'ATRASO TESTE' WHERE seqvoodia = {0}", voo.SeqVooDia, voo.Dia.AddHours(10).AddMinutes(30));
-            // A senha da consulta é o MD5 do dia de hoje seguido de "abcde".
+            // A senha da consulta é o MD5 do dia de hoje seguido do SenhaSituacaoVoo do Web.config ("abcde").
             string senha = string.Concat(MD5.Create().ComputeHash(Encoding.ASCII.GetBytes(DateTime.Now.ToString("yyyy-MM-dd") + "abcde")).Select(b => b.ToString("x2")));
             using (var site = new SiteClient())
             {
