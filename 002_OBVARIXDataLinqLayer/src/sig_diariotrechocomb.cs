@@ -160,7 +160,7 @@ namespace OBVARIX.DataLinqLayer
 
 		private System.Nullable<decimal> _porao6tran;
 
-		private EntityRef<sig_diariotrechocombcarga> _sig_diariotrechocombcargas;
+		private EntitySet<sig_diariotrechocombcarga> _sig_diariotrechocombcargas;
 
 		private EntitySet<sig_diariotrechocombtran> _sig_diariotrechocombtrans;
 
@@ -171,11 +171,9 @@ namespace OBVARIX.DataLinqLayer
 		private EntityRef<sig_diariovoo> _sig_diariovoo;
 		public sig_diariotrechocomb()
 		{
-			// An EntityRef is a struct; its default value has no entity and
-			// HasLoadedOrAssignedValue false until it is loaded or assigned.
-			this._sig_diariotrechocombcargas = default(EntityRef<sig_diariotrechocombcarga>);
-			// The transit set gets attach and detach callbacks. Adding or removing a child through
-			// the set also sets or clears that child's back reference to this record.
+			// The cargo and transit sets get attach and detach callbacks. Adding or removing a child
+			// through a set also sets or clears that child's back reference to this record.
+			this._sig_diariotrechocombcargas = new EntitySet<sig_diariotrechocombcarga>(new Action<sig_diariotrechocombcarga>(this.attach_sig_diariotrechocombcargas), new Action<sig_diariotrechocombcarga>(this.detach_sig_diariotrechocombcargas));
 			this._sig_diariotrechocombtrans = new EntitySet<sig_diariotrechocombtran>(new Action<sig_diariotrechocombtran>(this.attach_sig_diariotrechocombtrans), new Action<sig_diariotrechocombtran>(this.detach_sig_diariotrechocombtrans));
 			this._sig_diariotrecho = default(EntityRef<sig_diariotrecho>);
 			this._sig_aeroportoDestino = default(EntityRef<sig_aeroporto>);
@@ -1535,42 +1533,20 @@ namespace OBVARIX.DataLinqLayer
 		}
 
 		/// <summary>
-		/// The cargo record is matched on the full three-part key and is unique, so at most one
-		/// exists per combination. IsForeignKey is false, so the foreign key lives on the cargo
-		/// side.
+		/// Cargo records are matched on the same three-part key; iduld completes their primary
+		/// key, so any number of them may exist. IsForeignKey is false, so the foreign key lives
+		/// on the cargo side.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="sig_diariotrechocomb_sig_diariotrechocombcarga", Storage="_sig_diariotrechocombcargas", ThisKey="seqvoodia,seqtrecho,seqcombinada", OtherKey="seqvoodia,seqtrecho,seqcombinada", IsUnique=true, IsForeignKey=false)]
-		public sig_diariotrechocombcarga sig_diariotrechocombcargas
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="sig_diariotrechocomb_sig_diariotrechocombcarga", Storage="_sig_diariotrechocombcargas", ThisKey="seqvoodia,seqtrecho,seqcombinada", OtherKey="seqvoodia,seqtrecho,seqcombinada")]
+		public EntitySet<sig_diariotrechocombcarga> sig_diariotrechocombcargas
 		{
 			get
 			{
-				return this._sig_diariotrechocombcargas.Entity;
+				return this._sig_diariotrechocombcargas;
 			}
 			set
 			{
-				sig_diariotrechocombcarga previousValue = this._sig_diariotrechocombcargas.Entity;
-				// This branch also runs when nothing has been loaded or assigned yet, even if the
-				// value is null. A first assignment of null therefore still counts as assigned,
-				// and it stops a later deferred load from replacing it.
-				if (((previousValue != value) 
-							|| (this._sig_diariotrechocombcargas.HasLoadedOrAssignedValue == false)))
-				{
-					this.SendPropertyChanging();
-					if ((previousValue != null))
-					{
-						// The stored entity is cleared before the old child's back reference is
-						// reset. When the child's setter calls back into this property, it then
-						// sees no change and does not recurse.
-						this._sig_diariotrechocombcargas.Entity = null;
-						previousValue.sig_diariotrechocomb = null;
-					}
-					this._sig_diariotrechocombcargas.Entity = value;
-					if ((value != null))
-					{
-						value.sig_diariotrechocomb = this;
-					}
-					this.SendPropertyChanged("sig_diariotrechocombcargas");
-				}
+				this._sig_diariotrechocombcargas.Assign(value);
 			}
 		}
 
@@ -1759,6 +1735,18 @@ namespace OBVARIX.DataLinqLayer
 				// Unlike the changing notice, this one names the property that changed.
 				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
 			}
+		}
+
+		private void attach_sig_diariotrechocombcargas(sig_diariotrechocombcarga entity)
+		{
+			this.SendPropertyChanging();
+			entity.sig_diariotrechocomb = this;
+		}
+
+		private void detach_sig_diariotrechocombcargas(sig_diariotrechocombcarga entity)
+		{
+			this.SendPropertyChanging();
+			entity.sig_diariotrechocomb = null;
 		}
 
 		private void attach_sig_diariotrechocombtrans(sig_diariotrechocombtran entity)

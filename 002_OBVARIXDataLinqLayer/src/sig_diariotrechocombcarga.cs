@@ -438,18 +438,12 @@ namespace OBVARIX.DataLinqLayer
 					if ((previousValue != null))
 					{
 						this._sig_diariotrechocomb.Entity = null;
-						// The parent exposes this row as a single reference, not a set, so
-						// detaching sets that reference to null instead of removing from a
-						// collection.
-						previousValue.sig_diariotrechocombcargas = null;
+						previousValue.sig_diariotrechocombcargas.Remove(this);
 					}
 					this._sig_diariotrechocomb.Entity = value;
 					if ((value != null))
 					{
-						// Assigning the back-reference here means the parent holds only one carga
-						// row at a time, even though iduld lets several rows share the same parent
-						// key.
-						value.sig_diariotrechocombcargas = this;
+						value.sig_diariotrechocombcargas.Add(this);
 						// All three key parts are copied so the composite foreign key matches the
 						// parent exactly.
 						this._seqvoodia = value.seqvoodia;
